@@ -1,0 +1,39 @@
+using System;
+using DalvaTo.App.Service.HttpRequest;
+using DalvaTo.XamarinForm.Model;
+using DalvaTo.XamarinForm.Model.EnumDefine;
+using DalvaTo.XamarinForm.Services;
+
+namespace DalvaTo.App.Service
+{
+    public class SysParaService : ISysParaService
+    {
+        BaseService _baseService;
+        public SysParaService()
+        {
+            _baseService = new BaseService();
+        }
+
+        /// <summary>
+        /// 按当前时间获取 补贴和优惠比例
+        /// </summary>
+        /// <returns></returns>
+        public RatioModel GetRatioByDatingTime(DateTime datingTime)
+        {
+            // The dating time is serialized as the request body; the ratios depend on that time,
+            // not on the moment of the call.
+            return _baseService.RequestAndResponse<DateTime, RatioModel>(datingTime, ApiFunctionType.GetRatioByDatingTime);
+        }
+
+    
+        /// <summary>
+        /// 获取收益
+        /// </summary>
+        /// <returns></returns>
+        public ProfitModel GetProfit()
+        {
+            // An empty request model is sent, so the user is not taken from this body.
+            return _baseService.RequestAndResponse<ProfitRequestModel, ProfitModel>(new ProfitRequestModel(), ApiFunctionType.GetProfitByUserId);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DalvaTo.XamarinForm.Model
+{
+    /// <summary>
+    /// Has no members, so it serializes as an empty object.
+    /// </summary>
+    public class OrderCenterModel
+    {
+     
+
+    }
+}

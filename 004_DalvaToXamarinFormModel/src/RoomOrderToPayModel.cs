@@ -1,0 +1,3 @@
+namespace DalvaTo.XamarinForm.Model
+{
+}

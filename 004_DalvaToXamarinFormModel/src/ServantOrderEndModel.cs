@@ -1,0 +1,106 @@
+using System;
+using System.Runtime.CompilerServices;
+namespace DalvaTo.XamarinForm.Model
+{
+      /// <summary>
+      /// Request to end an order, identified only by its int ID.
+      /// </summary>
+      public class ServantOrderEndModel
+    {
+        /// <summary>
+        /// 订单ID
+        /// </summary>
+        public int orderID { get; set; }
+
+    }
+
+    /// <summary>
+    /// Order state returned after ending. PayTime is a plain DateTime, so an absent value
+    /// deserializes as DateTime.MinValue rather than null. Each party has an end flag paired with a
+    /// nullable end time, and the responder also has a start flag with its own time.
+    /// </summary>
+    public class ServantOrderEndReturnModel
+    {
+        
+        /// <summary>
+        /// 订单Id
+        /// </summary>
+        public string OrderID { get; set; }
+        /// <summary>
+        /// 约客需求客户ID
+        /// </summary>
+        public int DemandCustomerUserID { get; set; }
+        /// <summary>
+        /// 约客响应客户ID
+        /// </summary>
+        public int ResponseCustomerUserID { get; set; }
+        /// <summary>
+        /// 价格
+        /// </summary>
+        public decimal Price { get; set; }
+        /// <summary>
+        /// 约客订单状态
+        /// </summary>
+        public EnumDefine.OrderStatus Status { get; set; }
+        /// <summary>
+        /// 约客订单生成时间
+        /// </summary>
+        public DateTime CreateTime { get; set; }
+        /// <summary>
+        /// 支付状态
+        /// </summary>
+        public EnumDefine.OrderPayStatus PayStatus { get; set; }
+        /// <summary>
+        /// 约客订单支付时间
+        /// </summary>
+        public DateTime PayTime { get; set; }
+        /// <summary>
+        /// 约客订单开始时间
+        /// </summary>
+        public DateTime? StartTime { get; set; }
+        /// <summary>
+        /// 约客订单结束时间
+        /// </summary>
+        public DateTime? EndTime { get; set; }
+        /// <summary>
+        /// 约客需求客户评价与否
+        /// </summary>
+        public bool DemandHasRating { get; set; }
+         /// <summary>
+        /// 约客响应客户客户评价与否
+        /// </summary>
+        public bool ResponseHasRating { get; set; }
+         /// <summary>
+        /// 约客响应客户客户是否开始
+        /// </summary>
+        public bool ResponseIsStart { get; set; }
+
+        /// <summary>
+        /// 响应者开始时间
+        /// </summary>
+        public DateTime? ResponseStartTime { get; set; }
+        /// <summary>
+        /// 约客响应客户客户是否结束
+        /// </summary>
+        public bool ResponseIsEnd { get; set; }
+        /// <summary>
+        /// 响应者结束时间
+        /// </summary>
+        public DateTime? ResponseEndTime { get; set; }
+        /// <summary>
+        /// 约客需求客户客户是否结束
+        /// </summary>
+        public bool DemandIsEnd { get; set; }
+        /// <summary>
+        /// 需求者结束时间
+        /// </summary>
+        public DateTime? DemandEndTime { get; set; }
+
+        /// <summary>
+        /// Only this reply and the select reply carry the record status, and the start reply does
+        /// not.
+        /// </summary>
+        public EnumDefine.OrderRecordStatu OrderRecordStatus { get; set; }
+    }
+
+}
