@@ -11,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Model.JsonView;
 using Newtonsoft.Json;
 

@@ -174,6 +174,7 @@ namespace DalvaTo.XamarinForm.Model
         }
     }
 
+#if REPEATED_MODEL // RatingShowModel and OrderBackInfo are built from RatingShowModel.cs and Ratio.cs; these repeats stay out of the build
     /// <summary>
     /// 显示redio圈圈点
     /// </summary>
@@ -243,4 +244,5 @@ namespace DalvaTo.XamarinForm.Model
     }
 
    
+#endif
 }

@@ -1,5 +1,6 @@
 namespace DalvaTo.XamarinForm.Model
 {
+#if REPEATED_MODEL // DataStatus is built from HttpApiDataModel.cs; this repeat stays out of the build
     /// <summary>
     /// 数据返回状态
     /// </summary>
@@ -15,6 +16,7 @@ namespace DalvaTo.XamarinForm.Model
         /// </summary>
         失败=1
     }
+#endif
 
 
    /// <summary>

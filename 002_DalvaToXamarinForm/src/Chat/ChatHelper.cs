@@ -1,7 +1,7 @@
 using DalvaTo.Chat.Common;
 using DalvaTo.XamarinForm.Chat.DealData;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json;

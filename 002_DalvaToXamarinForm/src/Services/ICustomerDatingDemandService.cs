@@ -1,5 +1,5 @@
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using System.Linq;
 
 namespace DalvaTo.XamarinForm.Services

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Xamarin.Forms;
 using Page = DalvaTo.XamarinForm.Model.EnumDefine.Page;

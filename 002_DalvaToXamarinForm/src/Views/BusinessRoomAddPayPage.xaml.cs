@@ -7,7 +7,7 @@ namespace DalvaTo.XamarinForm.Views
     using Utilities;
     using Xamarin.Forms;
     using DalvaTo.XamarinForm.Model;
-    using DalvaTo.XamarinForm.Model.EnumDefine;
+    using static DalvaTo.XamarinForm.Model.EnumDefine;
     using System.Runtime.CompilerServices;
     using System.Linq;
     using CustomerControls;

@@ -1,6 +1,6 @@
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using DorraRen.Common;
 using System;

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.TopRightMenu;
 using Xamarin.Forms;

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using System.Collections.ObjectModel;
 using DalvaTo.XamarinForm.ViewModels;
 

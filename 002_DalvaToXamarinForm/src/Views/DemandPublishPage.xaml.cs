@@ -4,7 +4,7 @@ using Xamarin.Forms;
 using ScnSideMenu;
 using DalvaTo.XamarinForm.CustomerControls;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Services;
 using Xamarin.Forms.Xaml;

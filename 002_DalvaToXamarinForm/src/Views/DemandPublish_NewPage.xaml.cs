@@ -1,7 +1,7 @@
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Extensions;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using System;
 using System.Collections.Generic;

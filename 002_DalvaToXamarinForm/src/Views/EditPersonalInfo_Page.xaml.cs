@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.CustomerControls;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

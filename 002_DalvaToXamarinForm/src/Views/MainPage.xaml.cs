@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.CustomerControls;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Plugin.Connectivity;
 using Xamarin.Forms;

@@ -1,6 +1,6 @@
 using System;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using AsNum.XFControls;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.ViewModels;
 using Xamarin.Forms;
 

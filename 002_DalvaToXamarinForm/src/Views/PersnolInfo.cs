@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Plugin.Connectivity;
 using Plugin.Media.Abstractions;

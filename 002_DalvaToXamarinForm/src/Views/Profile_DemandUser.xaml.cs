@@ -1,7 +1,7 @@
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.CustomerControls;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.PopUpPages;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.ViewModel;

@@ -1,7 +1,7 @@
 using System;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Plugin.Connectivity;
 using Xamarin.Forms;

@@ -10,7 +10,7 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Images;
 using DalvaTo.XamarinForm.Model;
 using DalvaTo.XamarinForm.Services;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using PellaTec.XamarinForms.ImageJCrop;
 using DalvaTo.XamarinForm.PopUpPages;
 using DalvaTo.XamarinForm.ViewModel;

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 using DalvaTo.XamarinForm.Model;
 using Newtonsoft.Json;
 using DalvaTo.XamarinForm.Services;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using System.Text.RegularExpressions;
 using DalvaTo.XamarinForm.Base;
 

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.CommonModel;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using Xamarin.Forms;
 
 namespace DalvaTo.XamarinForm.Views

@@ -9,7 +9,7 @@ namespace DalvaTo.App.Service
     using DalvaTo.Api.Common;
     using DalvaTo.App.Service.DataBase;
     using DalvaTo.XamarinForm.Model;
-    using DalvaTo.XamarinForm.Model.EnumDefine;
+    using static DalvaTo.XamarinForm.Model.EnumDefine;
     using Newtonsoft.Json;
 
     /// <summary>

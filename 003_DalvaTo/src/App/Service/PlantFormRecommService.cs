@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.App.Service.HttpRequest;
 

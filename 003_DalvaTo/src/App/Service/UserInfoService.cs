@@ -4,7 +4,7 @@ using System.Linq;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Model;
 using DalvaTo.App.Service.HttpRequest;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;

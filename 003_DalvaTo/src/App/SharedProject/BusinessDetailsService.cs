@@ -1,7 +1,7 @@
 using DalvaTo.App.Service.HttpRequest;
 using DalvaTo.XamarinForm.DataConstruct;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 
 namespace DalvaTo.App.SharedProject

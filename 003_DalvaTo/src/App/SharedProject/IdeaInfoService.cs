@@ -1,5 +1,5 @@
 using DalvaTo.App.Service.HttpRequest;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using System;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Model;

@@ -1,7 +1,7 @@
 using System;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.App.Service.HttpRequest;
 
 namespace DalvaTo.App.SharedProject

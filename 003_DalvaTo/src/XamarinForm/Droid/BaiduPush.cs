@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using DalvaTo.Api.Common;
 using DalvaTo.XamarinForm.Model;
 using Newtonsoft.Json;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 
 namespace DalvaTo.XamarinForm.Droid
 {

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using Xamarin.Forms;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Model.EnumDefine;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.App.Service.DataBase;
 using Plugin.Connectivity;
