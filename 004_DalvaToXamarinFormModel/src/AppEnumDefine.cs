@@ -18,7 +18,8 @@ namespace DalvaTo.XamarinForm.Model
             /// </summary>
             个人资料参数,
             需求条件参数,
-            扣费金额比例
+            扣费金额比例,
+            None = 个人资料参数, DemandCondition = 需求条件参数, GetSex = 需求条件参数
         }
 
     }

@@ -16,7 +16,10 @@ namespace DalvaTo.XamarinForm.Model
             /// </summary>
             男 = 0,
             女 = 1,
-            不限 = 2
+            不限 = 2,
+            Male = 男, male = 男, Man = 男, man = 男,
+            Female = 女, female = 女, famale = 女, Woman = 女, woman = 女,
+            All = 不限, Both = 不限, Unknow = 不限, not = 不限
         }
         /// <summary>
         /// 排序类型
@@ -67,6 +70,10 @@ namespace DalvaTo.XamarinForm.Model
             EditTagPage = 24,
             EditDatePage = 25,
             EditEntryAndEditorPage = 26,
+            EditElement_Entry = EditEntryPage, EditElement_Editor = EditEditorPage, EditElement_Picker = EditPickerPage,
+            EditElement_Tag = EditTagPage, EditElement_DatePicker = EditDatePage, EditElement_EntryAndEditor = EditEntryAndEditorPage,
+            EditElement_EditPage = ProfilesEditPage, BusinessOrderPage = DemandPublishPage, ChooseBusss = DemandPublishPage,
+            List = MainPage, 商家_全部 = MainPage,
 
         }
         /// <summary>
@@ -103,7 +110,13 @@ namespace DalvaTo.XamarinForm.Model
             个性标签 = 31,
             技能 = 32,
             个人资料填写 = 41,
-            个人封面修改 = 51
+            个人封面修改 = 51,
+            Entry_Address = 地址, BirthDay = 生日, DatePicker_Birthday = 生日,
+            Height = 身高, Picker_Height = 身高, Weight = 体重, Picker_Weight = 体重,
+            Zhiye = 职业, Picker_Industry = 职业, Shouru = 收入, Picker_Income = 收入,
+            Hunxing = 风格, Picker_Style = 风格, Tuoyuan = 感情状况, Picker_Emotional = 感情状况,
+            Hobby = 兴趣爱好, Tag_Hobbies = 兴趣爱好, AttrTags = 个性标签, Tag_Tags = 个性标签,
+            StateTags = 技能, Tag_Skills = 技能, Bg = 个人封面修改
         }
         /// <summary>
         /// 约会需求响应类型
@@ -113,7 +126,9 @@ namespace DalvaTo.XamarinForm.Model
             //服务者响应
             服务者响应 = 0,
             //需求者邀请
-            需求者邀请 = 1
+            需求者邀请 = 1,
+            Allow = 服务者响应, DatingResponse = 服务者响应,
+            Recommend = 需求者邀请, Recommendeds = 需求者邀请
         }
         /// <summary>
         /// 客户端的消息类型
@@ -147,7 +162,14 @@ namespace DalvaTo.XamarinForm.Model
             需求者确认结束=16,
             金额到账=17,
             约唱退单致响应者=18,
-            服务者抢单成功致服务者=19
+            服务者抢单成功致服务者=19,
+            Simple = 聊天消息, ChatApply = 聊天消息, IWantContact = 聊天消息,
+            Chat = 服务者抢单成功, BusinessOrderPaid = 需求方支付订单, Notice = 推送消息, JoinDemand = 需求结束,
+            BusinessOrderCreated = 商家确认接单, BusinessOrderClosedToReceiver = 商家确认结束, BusinessOrderClosed = 包房追加订单,
+            UserDepositPassed = 平台推荐用户通过, UserDepositVerifying = 平台推荐用户拒绝,
+            UserAuthPassed = 资料审核通过, UserAuthRejected = 资料审核拒绝, UserWalletDebit = 提现申请,
+            IWantCancelOrder = 约唱退单, DemandConfirming = 需求者确认结束, UserWalletCredit = 金额到账,
+            DemandComplaint = 约唱退单致响应者, DemandPublished = 服务者抢单成功致服务者
         }
         /// <summary>
         /// 聊天内容格式
@@ -168,7 +190,8 @@ namespace DalvaTo.XamarinForm.Model
             //系统
             系统 = 0,
             //用户
-            用户 = 1
+            用户 = 1,
+            私聊 = 用户
         }
 
         /// <summary>
@@ -181,7 +204,8 @@ namespace DalvaTo.XamarinForm.Model
             /// </summary>
             支付宝 = 0,
 
-            微信=1
+            微信=1,
+            Alipay = 支付宝
         }
 
         /// <summary>
@@ -198,7 +222,8 @@ namespace DalvaTo.XamarinForm.Model
             /// <summary>
             /// Rejected application; a user at 3 is neither ordinary nor recommended.
             /// </summary>
-            拒绝=3
+            拒绝=3,
+            NotRecomended = 普通用户, AddUserReadying = 申请平台推荐, AddUserAlreay = 平台推荐用户
         }
 
         /// <summary>
@@ -211,7 +236,10 @@ namespace DalvaTo.XamarinForm.Model
             //AA约
             AA约 = 1,
             //免费约
-            免费约 = 2
+            免费约 = 2,
+            single = 付费约, Dan = 付费约, Formal = 付费约, Public = 付费约,
+            AA = AA约, AADouble = AA约, 友情约 = AA约,
+            free = 免费约, Mingfu = 免费约
         }
         /// <summary>
         /// 用户状态
@@ -239,6 +267,7 @@ namespace DalvaTo.XamarinForm.Model
             令牌不合法 = 3,
             //请登录
             请登录 = 4,
+            NeedLogin = 请登录,
 
         }
         /// <summary>
@@ -298,7 +327,12 @@ namespace DalvaTo.XamarinForm.Model
             约会开始 = 1,
             约会完成 = 2,
             退款申请中 = 3,
-            退款完成 = 4
+            退款完成 = 4,
+            等待 = 等待开始, 等待中 = 等待开始, 派单中 = 等待开始,
+            开始 = 约会开始, 订单开始 = 约会开始, OffineSetttleInProgress = 约会开始,
+            结束 = 约会完成, 订单结束 = 约会完成, 已完成 = 约会完成, 服务结束 = 约会完成, Passed = 约会完成,
+            退款中 = 退款申请中, 申请退款 = 退款申请中,
+            退款成功 = 退款完成, 已退款 = 退款完成, 已取消 = 退款完成, Cancel = 退款完成
         }
         /// <summary>
         /// 订单用户类型
@@ -323,7 +357,9 @@ namespace DalvaTo.XamarinForm.Model
             /// </summary>
             发起的约唱订单 = 0,
             参加约唱的订单=1,
-            包房订单=2
+            包房订单=2,
+            Organize = 发起的约唱订单, 需求订单 = 发起的约唱订单, type = 发起的约唱订单,
+            Join = 参加约唱的订单, complaint = 参加约唱的订单, BusinessRoom = 包房订单
         }
 
       /// <summary>
@@ -338,7 +374,9 @@ namespace DalvaTo.XamarinForm.Model
             未支付 = 0,
             已支付 = 1,
             已退款=2,
-            到账中=3
+            到账中=3,
+            None = 未支付, NotPay = 未支付, UnPay = 未支付,
+            已预约已支付 = 已支付, 已托管 = 已支付, WaitRefund = 已退款, 已撮合 = 到账中, 托管未接收 = 到账中
         }
         /// <summary>
         /// 审核状态
@@ -455,7 +493,10 @@ namespace DalvaTo.XamarinForm.Model
             /// </summary>
             平台推荐歌手服务费收费比例 = 43,
             //提现手续费比例
-            提现手续费 = 47
+            提现手续费 = 47,
+            VIPTrusteeShip = 需求为Vip金额, GetCondition = 需求为Vip金额, Work = 职业, Zhiye = 职业,
+            Height = 身高范围, Style = 风格, Hunxing = 风格, Shouru = 收入, Tuoyuan = 情感状况,
+            PersonnalTags = 个性标签, StateTags = 技能, Interest = 兴趣爱好
         }
         /// <summary>
         /// 评分标签类型
@@ -465,7 +506,8 @@ namespace DalvaTo.XamarinForm.Model
             //标签
             标签 = 0,
             //分数
-            分数 = 1
+            分数 = 1,
+            HaveSelect = 标签, SelectOne = 分数
         }
 
         /// <summary>
@@ -489,7 +531,8 @@ namespace DalvaTo.XamarinForm.Model
             /// Upload target: 0 replaces the head picture, 1 adds a profile photo.
             /// </summary>
             头像 = 0,
-            资料 = 1
+            资料 = 1,
+            ProfilesImage = 头像, CustomerPortraits = 资料
         }
         /// <summary>
         /// 图像附件类型
@@ -669,7 +712,44 @@ namespace DalvaTo.XamarinForm.Model
             用户信息验证=376,
             查询是否支付成功=377,
             订单中心订单详情=378,
-            取得利润比例显示=379
+            取得利润比例显示=379,
+            UserCustomerReg = 手机用户注册, UserCustomerLogin = 用户登录,
+            RecommendServant = 响应选择平台推荐, MyServantOrderEnd = 结束响应生成订单, DemandShowDetail = 支付需求显示,
+            CustomerUploadImage = 图片上传, CustomerUploadVideo = 视频上传,
+            BusinessInfo = 商户列表, GetBusinessDetailsInfo = 商户详情, BusinessRoomList = 包房详情, BusinessRoomReserve = 包房预订,
+            RoomOrderChargeBack = 包房订单退单, GetBusinessOrderRoomInfo = 包房追加订单详情, GetBusinessOrderDetail = 包房订单详情,
+            FinancialRecord = 消费记录, MyOrderDetail = 订单详情, AmountAccount = 账户显示余额, MyOrderDelete = 订单删除,
+            Send = 发送短信, OrderCenterDelete = 订单中心删除订单, UserCustomerSendPassWord = 用户重置密码,
+            MyUnsettledPersonnelResponse = 未结算人员列表, DeleteAppImg = 图片删除, UpdateAppImg = 图片更改,
+            DeleteAppVedio = 视频删除, UpdateAppVedio = 视频更改, FinancialRecordCreateTime = 收支记录查询用户注册时间,
+            ChatLogin = 聊天服务登录, ChatFriendList = 聊天对象列表, CustomerApplyRecommend = 申请成为推荐者,
+            UserWithdrawal = 提现, UserEditMoney = 修改服务金额, UserStatus = 平台推荐用户状态查询, ChargeBackOrder = 退款流程,
+            SetUserBaiduId = 获取百度ID, MyJoin = 我参加的约唱, MyOrganized = 我发起的约唱, RoomOrder = KTV订购,
+            SetRating = 评分, RatingParaList = 获取评分项, RatingUserInfo = 获取被评价用户信息,
+            GetPayTreasureString = 获取支付宝认证客服端字符串, UpdateLocation = 当前位置, GetMainPageInfo = 主页信息,
+            GetRecommendUser = 平台推荐用户列表, AreaInfo = 获取所有地区, UserChargeBack = 用户退单,
+            GetRatioByDatingTime = 根据时间查询退单金额扣费比例, GetAlipaySignString = 需求方支付订单时获取支付宝OrderString,
+            UpdatePassWord = 用户修改密码, AgentBusinessInfoList = 代理商下属商家列表, ChargeBackInfo = 获取退单相关信息,
+            GetNotGotMoneyInfo = 获取用户在途资金列表, InsertIdeaInfo = 意见反馈, ChatHead = 聊天头像, GetVersionReq = 获取版本信息,
+            MyChatInfo = 聊天我的信息, CheckUserInfo = 用户信息验证, UserApplyPay = 查询是否支付成功, MyOrderPayIsPay = 查询是否支付成功,
+            MyCenterOrderDetail = 订单中心订单详情, GetProfitByUserId = 取得利润比例显示,
+            /// <summary>
+            /// Chat calls that BaseService posts with no time limit; they follow the chat calls at 500 and 501.
+            /// </summary>
+            QuestionSend = 502,
+            ChatReSendMessage = 503,
+            ChatMessageList = 504,
+            OpenVipMessageSend = 505,
+            /// <summary>
+            /// Baidu push kinds carried in a push's custom content (ApiTypeDataModel.ApiType), kept at 600 and up.
+            /// </summary>
+            warnGetMission = 600,   //refreshes the main page
+            warnSearch = 601,       //refreshes the main page; tapped, opens the account
+            warnGetPTask = 602,     //opens personnel screening for DataId
+            GetPost = 603,          //opens the unsettled personnel list
+            warnGetPersonalOrder = 604, //opens the order centre
+            GetChatList = 605,      //opens the chat list
+            NewVedioPush = 606      //the head's default when a push has no custom content
 
         }
         /// <summary>
@@ -682,6 +762,8 @@ namespace DalvaTo.XamarinForm.Model
             /// </summary>
             约唱订单需求方退单 = 1,
             包房订单用户退单 = 2,
+            AutoChargeBack = 约唱订单需求方退单, BackCoin = 约唱订单需求方退单,
+            OrderCenter = 包房订单用户退单, BackMoney = 包房订单用户退单,
 
         }
         /// <summary>
@@ -721,6 +803,7 @@ namespace DalvaTo.XamarinForm.Model
             空闲 = 0,
             预定 = 1,
             使用中 = 2,
+            Using = 使用中,
         }
 
         /// <summary>
@@ -749,7 +832,8 @@ namespace DalvaTo.XamarinForm.Model
             /// </summary>
             区域 = 0,
             金额 = 1,
-            智能排序 = 2
+            智能排序 = 2,
+            Area = 区域, Price = 金额, Order = 智能排序
         }
 
         /// <summary>
@@ -766,7 +850,8 @@ namespace DalvaTo.XamarinForm.Model
             分润 = 4,
             提现 = 5,
             包房追加付款订单 = 6,
-            提现服务费 = 7
+            提现服务费 = 7,
+            BusinessRoom = 包房订单, Demand = 约唱订单, Respons = 约唱订单, PaidRoomOrderAddition = 包房追加付款订单
         }
 
         /// <summary>
@@ -779,6 +864,7 @@ namespace DalvaTo.XamarinForm.Model
 
             //支出
             支出 = 1,
+            Out = 支出,
         }
 
         /// <summary>

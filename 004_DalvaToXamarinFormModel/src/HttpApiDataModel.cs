@@ -42,6 +42,7 @@ namespace DalvaTo.XamarinForm.Model
         /// 0 is success; on 1 read Code and Message for the reason.
         /// </summary>
         成功 = 0,
-        失败 = 1
+        失败 = 1,
+        Success = 成功, Unsuccess = 失败
     }
 }

@@ -33,6 +33,9 @@ namespace DalvaTo.XamarinForm.Model
         有需求未选满 = 1,
         有需求已选满 = 2,
         有响应未被选择 = 3,
-        有响应被选择 = 4
+        有响应被选择 = 4,
+        未登录 = 正常状态, POST = 有需求未选满, 普通用户 = 有需求未选满, INPROGRESS = 有需求已选满, 商家 = 有需求已选满,
+        RESPONSE = 有响应未被选择, fridenShip = 有响应未被选择, 服务员 = 有响应未被选择,
+        FREE = 有响应被选择, singer = 有响应被选择, 主唱 = 有响应被选择
     }
 }
