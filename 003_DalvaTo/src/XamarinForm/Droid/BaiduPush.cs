@@ -9,6 +9,8 @@ using static DalvaTo.XamarinForm.Model.EnumDefine;
 namespace DalvaTo.XamarinForm.Droid
 {
     [Activity(Label = "约唱吧", Icon = "@drawable/logo", Theme = "@style/MainTheme", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize, Name = "dalvato.xamarinform.droid.BaiduPush")]
+    [BroadcastReceiver(Exported = false)]
+    [IntentFilter(new[] { "com.baidu.android.pushservice.action.MESSAGE", "com.baidu.android.pushservice.action.RECEIVE", "com.baidu.android.pushservice.action.notification.CLICK" })]
     public class BaiduPush : Com.Baidu.Android.Pushservice.PushMessageReceiver
     {
         /// <summary>

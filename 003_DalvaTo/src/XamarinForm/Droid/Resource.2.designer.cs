@@ -1463,6 +1463,18 @@ namespace DalvaTo.XamarinForm.Droid {
 			// aapt resource value: 0x7f090015
 			public const int wrap_content = 2131296277;
 			
+			// aapt resource value: 0x7f0900a3
+			public const int btn_startstop = 2131296419;
+			
+			// aapt resource value: 0x7f0900a4
+			public const int imageView = 2131296420;
+			
+			// aapt resource value: 0x7f0900a5
+			public const int playrecorded = 2131296421;
+			
+			// aapt resource value: 0x7f0900a6
+			public const int textView1 = 2131296422;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1713,6 +1725,9 @@ namespace DalvaTo.XamarinForm.Droid {
 			// aapt resource value: 0x7f03003c
 			public const int Video_Main = 2130903100;
 			
+			// aapt resource value: 0x7f03003d
+			public const int CameraTest_main = 2130903101;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1728,6 +1743,9 @@ namespace DalvaTo.XamarinForm.Droid {
 			
 			// aapt resource value: 0x7f070001
 			public const int ffmpeg = 2131165185;
+			
+			// aapt resource value: 0x7f070002
+			public const int fly = 2131165186;
 			
 			static Raw() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1,0 +1,2 @@
+// Registers AudioService with the shared app's DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.XamarinForm.Droid.Services.AudioService))]
