@@ -1,5 +1,8 @@
-// Stand-in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity and Forms.Init.
-// Placeholder: the signatures the head calls; the Forms platform and the screen fill the bodies.
+// Stand-in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity and Forms.Init: Init hands
+// Forms the device's platform services; LoadApplication makes the app current, starts it and puts
+// its main page on the screen (the screen stand-in, Screen.Current).
+using Xamarin.Forms.Internals;
+
 namespace Xamarin.Forms.Platform.Android
 {
     public class FormsAppCompatActivity : global::Android.App.Activity
@@ -14,6 +17,10 @@ namespace Xamarin.Forms.Platform.Android
 
         protected void LoadApplication(Application application)
         {
+            Application.Current = application;
+            Screen.Current = new Screen(application);
+            application.SendStart();
+            Screen.Current.Render();
         }
 
         public override void OnConfigurationChanged(global::Android.Content.Res.Configuration newConfig)
@@ -27,8 +34,15 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
+        public static bool IsInitialized { get; private set; }
+
         public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
         {
+            if (IsInitialized) return;
+            Device.PlatformServices = new Platform.Android.AndroidPlatformServices(activity);
+            Device.SetIdiom(TargetIdiom.Phone);
+            DependencyService.Register<ISystemResourcesProvider, Platform.Android.SystemResourcesProvider>();
+            IsInitialized = true;
         }
     }
 }
