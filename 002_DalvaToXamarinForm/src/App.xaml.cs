@@ -15,6 +15,14 @@ namespace DalvaTo.XamarinForm
 {
     public partial class App : Application
     {
+        public static string Versions = "1.0";
+        public static string Token = "";
+        public static string userid = "";
+        //设备通道ID
+        public static string channelid = "";
+        //终端类型0android,1ios
+        public static int pushclienttype = 0;
+        public static Boolean HttpRequestStatus = false;
 
         /// <summary>
         ///页面宽度适配

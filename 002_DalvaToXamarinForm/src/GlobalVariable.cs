@@ -7,5 +7,6 @@ namespace DalvaTo.XamarinForm
     {
         public static string prompt = "提示";
         public static string Camera = "";
+        public static double FontSize_Toolbar = 18;
     }
 }

@@ -1,8 +1,6 @@
 using DalvaTo.XamarinForm.Base;
-using DalvaTo.XamarinForm.ExcuteServices;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
-using DalvaTo.XamarinForm.Model.JsonView;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Views;
 using ScnSideMenu.Forms;

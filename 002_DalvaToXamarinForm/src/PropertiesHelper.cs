@@ -8,7 +8,7 @@ using Xamarin.Forms;
 
 namespace DalvaTo.XamarinForm
 {
-    public class PropertiesHelper
+    public static class PropertiesHelper
     {
         #region 获取地区、存储用户信息
         public static List<SysAreaModel> GetAreaList()
@@ -70,7 +70,7 @@ namespace DalvaTo.XamarinForm
         /// </summary>
         /// <param name="current"></param>
         /// <param name="target"></param>
-        public static async void PushPage(Xamarin.Forms.Page current, Xamarin.Forms.Page target)
+        public static async void PushPage(this Xamarin.Forms.Page current, Xamarin.Forms.Page target)
         {
             //添加页面入栈
             if (typeof(Views.MainPage).FullName != current.GetType().FullName)
@@ -92,7 +92,7 @@ namespace DalvaTo.XamarinForm
         /// 返回上一页面，直接先退栈
         /// </summary>
         /// <param name="current"></param>
-        public static async void PopPage(Xamarin.Forms.Page current)
+        public static async void PopPage(this Xamarin.Forms.Page current)
         {
             //父层页面显示
             App.mainPage.Main.IsVisible = true;

@@ -5,7 +5,6 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.AppEnumDefine;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
-using DalvaTo.XamarinForm.Provider;
 using DalvaTo.XamarinForm.Services;
 using Xamarin.Forms;
 using Newtonsoft.Json;

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace DalvaTo.XamarinForm.Base
+{
+    public class ExtendedRefreshListView : ListView
+    {
+    }
+}

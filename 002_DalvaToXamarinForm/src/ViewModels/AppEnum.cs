@@ -1,0 +1,16 @@
+namespace DalvaTo.XamarinForm.ViewModels.AppEnum
+{
+    public enum AudioType
+    {
+        LocalResource,
+        Byte,
+        字节流 = Byte
+    }
+
+    public enum LocalAudioType
+    {
+        fly,
+        Hello,
+        推送消息铃声 = fly
+    }
+}
