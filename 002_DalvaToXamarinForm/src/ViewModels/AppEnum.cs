@@ -1,16 +1,19 @@
-namespace DalvaTo.XamarinForm.ViewModels.AppEnum
+namespace DalvaTo.XamarinForm.ViewModels
 {
-    public enum AudioType
+    public static class AppEnum
     {
-        LocalResource,
-        Byte,
-        字节流 = Byte
-    }
+        public enum AudioType
+        {
+            LocalResource,
+            Byte,
+            字节流 = Byte
+        }
 
-    public enum LocalAudioType
-    {
-        fly,
-        Hello,
-        推送消息铃声 = fly
+        public enum LocalAudioType
+        {
+            fly,
+            Hello,
+            推送消息铃声 = fly
+        }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using DalvaTo.XamarinForm.Services;
 using Android.Media;
 using System.IO;
-using DalvaTo.XamarinForm.ViewModels.AppEnum;
+using static DalvaTo.XamarinForm.ViewModels.AppEnum;
 using Android.Content;
 using DalvaTo.XamarinForm.Droid.Services;
 using DalvaTo.App.SharedProject.Wav;
