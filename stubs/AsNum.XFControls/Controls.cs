@@ -11,8 +11,7 @@ namespace AsNum.XFControls
     public class CheckBox : View
     {
         public static readonly BindableProperty CheckedProperty = BindableProperty.Create(
-            nameof(Checked), typeof(bool), typeof(CheckBox), false, BindingMode.TwoWay,
-            propertyChanged: (b, o, n) => ((CheckBox)b).CheckChanged?.Invoke(b, EventArgs.Empty));
+            nameof(Checked), typeof(bool), typeof(CheckBox), false, BindingMode.TwoWay);
 
         public static readonly BindableProperty TextProperty = BindableProperty.Create(
             nameof(Text), typeof(string), typeof(CheckBox), null);
@@ -34,13 +33,17 @@ namespace AsNum.XFControls
             set { SetValue(TextProperty, value); }
         }
 
-        /// <summary>Raised when Checked changes.</summary>
+        /// <summary>
+        /// Raised when a tap toggles the box, not when code sets Checked: ApplyEntryMoney's two handlers
+        /// set both boxes, and would call each other without end if setting Checked raised it.
+        /// </summary>
         public event EventHandler CheckChanged;
 
         /// <summary>Screen hook: a tap on the box.</summary>
         public void Toggle()
         {
             Checked = !Checked;
+            CheckChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 
