@@ -1,7 +1,3 @@
-using DalvaTo.XamarinForm.Model.Models.Output;
-using DalvaTo.XamarinForm.Base.Events.ActionSheet;
-using DalvaTo.XamarinForm.Base.Events.Page;
-using DalvaTo.XamarinForm.Framework;
 using Xamarin.Forms;
 
 namespace DalvaTo.XamarinForm.Views
@@ -17,10 +13,12 @@ namespace DalvaTo.XamarinForm.Views
             BindingContext = null;
         }
 
+#if REPEATED_CTOR // CustomerRecommendUserListPage.xaml.cs holds the constructor
         public CustomerRecommendUserListPage()
         {
             InitializeComponent();
         }
+#endif
 
         /// <summary>
         /// Looks in this view's own resources first and falls back to the application-wide
@@ -45,7 +43,7 @@ namespace DalvaTo.XamarinForm.Views
             return label;
         }
 
-        private ViewCell CreateUserCell()
+        internal ViewCell CreateUserCell()
         {
             var headImage = new Image
             {

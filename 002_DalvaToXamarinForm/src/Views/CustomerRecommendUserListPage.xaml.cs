@@ -2,7 +2,7 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
-using DorraRen.Common;
+using DalvaTo.XamarinForm.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Plugin.Connectivity;
-using ScnSideMenu;
 
 namespace DalvaTo.XamarinForm.Views
 {

@@ -64,6 +64,7 @@ namespace DalvaTo.XamarinForm.Views
 
 		#region 页面交互事件
 
+#if REPEATED_ITEMTAPPED // DemandListPage.xaml.cs holds the ItemTapped handler this page uses
         private void DemandListView_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             // Taps can arrive with no item; only a non-null item leads to navigation.
@@ -77,6 +78,7 @@ namespace DalvaTo.XamarinForm.Views
                 Navigation.PushAsync(new DemandOrderPage(demandInfo.DemandId));
             }
         }
+#endif
 		#endregion
 
 		#region 自定义事件
@@ -197,6 +199,88 @@ namespace DalvaTo.XamarinForm.Views
 			root.Children.Add(relativeLayout);
 
 			Content = root;
+		}
+
+		/// <summary>
+		/// One demand row, the row DemandListPage.xaml describes (that layout is not built).
+		/// </summary>
+		private ViewCell CreateDemandItemCell()
+		{
+			var headImage = new Image
+			{
+				WidthRequest = 75,
+				HeightRequest = 75,
+				Aspect = Aspect.AspectFit,
+				HorizontalOptions = LayoutOptions.Center,
+				VerticalOptions = LayoutOptions.FillAndExpand
+			};
+			headImage.SetBinding(Image.SourceProperty, new Binding("CircleHeadImage", converter: (IValueConverter)FindResource("RichmanImgPathConvert")));
+			var headLayout = new StackLayout { WidthRequest = 80 };
+			headLayout.Children.Add(headImage);
+
+			var nameLabel = CreateBoundLabel("NickName", null, "LabelStyle_Large");
+			nameLabel.HorizontalOptions = LayoutOptions.FillAndExpand;
+			var nameLayout = new StackLayout { Orientation = StackOrientation.Horizontal };
+			nameLayout.Children.Add(nameLabel);
+			nameLayout.Children.Add(CreateBoundLabel("Distance", "{0:f2}km", "LabelStyle_Small"));
+			nameLayout.Children.Add(CreateBoundLabel("CreateTime", "{0:MM-dd HH:mm}", "LabelStyle_Small"));
+
+			var sexLayout = new StackLayout { Orientation = StackOrientation.Horizontal, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand };
+			sexLayout.Children.Add(CreateBoundLabel("Sex", "要求:{0:}", "LabelStyle_Common"));
+			sexLayout.Children.Add(CreateBoundLabel("Num", "{0:}人", "LabelStyle_Common"));
+
+			var priceColor = (Color)FindResource("BackGroudColor");
+			var priceLayout = new StackLayout { Orientation = StackOrientation.Horizontal, HorizontalOptions = LayoutOptions.End, VerticalOptions = LayoutOptions.CenterAndExpand };
+			priceLayout.SetBinding(VisualElement.IsVisibleProperty, "PriceVisible");
+			priceLayout.Children.Add(new Label { Text = "邀约者出价", FontSize = 10, Style = (Style)FindResource("LabelStyle_Small") });
+			priceLayout.Children.Add(new Label { Text = "￥", TextColor = priceColor, FontSize = 13, HorizontalOptions = LayoutOptions.End, Style = (Style)FindResource("LabelStyle_Large") });
+			var priceLabel = CreateBoundLabel("Price", "{0:f2}", "LabelStyle_Large");
+			priceLabel.FontSize = 18;
+			priceLabel.TextColor = priceColor;
+			priceLabel.HorizontalOptions = LayoutOptions.End;
+			priceLayout.Children.Add(priceLabel);
+			priceLayout.Children.Add(new Label { Text = "人", TextColor = priceColor, FontSize = 13, HorizontalOptions = LayoutOptions.End, Style = (Style)FindResource("LabelStyle_Large") });
+
+			var requireLayout = new StackLayout { Orientation = StackOrientation.Horizontal };
+			requireLayout.Children.Add(sexLayout);
+			requireLayout.Children.Add(priceLayout);
+
+			var addressLabel = CreateBoundLabel("AddressView", null, "LabelStyle_Common");
+			addressLabel.VerticalOptions = LayoutOptions.Start;
+
+			var infoLayout = new StackLayout { HorizontalOptions = LayoutOptions.FillAndExpand };
+			infoLayout.Children.Add(nameLayout);
+			infoLayout.Children.Add(CreateBoundLabel("DatingTime", "约唱时间:{0:MM-dd HH:mm}", "LabelStyle_Common"));
+			infoLayout.Children.Add(requireLayout);
+			infoLayout.Children.Add(addressLabel);
+
+			var rowLayout = new StackLayout
+			{
+				Orientation = StackOrientation.Horizontal,
+				VerticalOptions = LayoutOptions.FillAndExpand,
+				HorizontalOptions = LayoutOptions.FillAndExpand,
+				Padding = new Thickness(5, 5, 5, 0)
+			};
+			rowLayout.Children.Add(headLayout);
+			rowLayout.Children.Add(infoLayout);
+
+			var cellLayout = new StackLayout();
+			cellLayout.Children.Add(rowLayout);
+			cellLayout.Children.Add(new StackLayout { BackgroundColor = Color.FromHex("#ebebeb"), HeightRequest = 1 });
+
+			return new ViewCell { View = new ContentView { BackgroundColor = Color.White, Content = cellLayout } };
+		}
+
+		private Label CreateBoundLabel(string path, string stringFormat, string styleKey)
+		{
+			var label = new Label { Style = (Style)FindResource(styleKey) };
+			label.SetBinding(Label.TextProperty, new Binding(path, stringFormat: stringFormat));
+			return label;
+		}
+
+		private object FindResource(string key)
+		{
+			return Application.Current.Resources[key];
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using Newtonsoft.Json;
-using ScnSideMenu;
 using System.Net.Http;
 using Xamarin.Forms;
 
@@ -15,7 +14,7 @@ namespace DalvaTo.XamarinForm.Views
         /// <summary>
         /// 订单列表项模板
         /// </summary>
-        private ViewCell CreateOrderItemCell()
+        internal ViewCell CreateOrderItemCell()
         {
             // A new cell tree is built for every call, so each list row gets its own controls and
             // event subscriptions.
@@ -206,6 +205,7 @@ namespace DalvaTo.XamarinForm.Views
             return row;
         }
 
+#if REPEATED_FINDSTYLE // OrderCenter.cs holds the same FindStyle
         /// <summary>
         /// Looks up a style first in this page's resources, then in the application's; returns null
         /// when the key is missing in both or the entry is not a Style, leaving the label with its
@@ -223,5 +223,6 @@ namespace DalvaTo.XamarinForm.Views
                 return value as Style;
             return null;
         }
+#endif
     }
 }

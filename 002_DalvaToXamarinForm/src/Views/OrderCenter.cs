@@ -8,7 +8,7 @@ namespace DalvaTo.XamarinForm.Views
 		/// Builds the template cell for one order. Every binding path is resolved against each
 		/// row's item, so these property names must match the item type.
 		/// </summary>
-		private ViewCell LoadOrderCell()
+		internal ViewCell LoadOrderCell()
 		{
 			var headerLayout = new StackLayout
 			{
