@@ -7,6 +7,20 @@ namespace DalvaTo.XamarinForm.Views
 {
     public partial class MainPage : AppBasePage
     {
+        // The named elements InitializeComponent builds.
+        StackLayout m, btnShowUserInfo, ChatFrend, PayYue, FriendYue, Singer, Business, mapContainer, listContainer, OrderContainer;
+        Image ChatFrendImg, FFbtnr, FFbtnw, Friendbtnr, Friendbtnw, Singerbtnr, Singerbtnw, YYSJr, YYSJw, MapAndList, locations, MapUnsettledList, RoadLocation;
+        Label ButtonUnsettledList, numLabel;
+        RelativeLayout numStack;
+        RadiusButton subYueBtn;
+
+        /// <summary>
+        /// OnAppearing calls it first; no piece of the page holds its body, so it does nothing.
+        /// </summary>
+        private void afy()
+        {
+        }
+
         /// <summary>
         /// Builds the page in code; later tabs' "r" images start hidden, "w" shown.
         /// </summary>
@@ -228,7 +242,7 @@ namespace DalvaTo.XamarinForm.Views
             if (Resources == null || !Resources.TryGetValue("ButtonStyle_Action", out actionStyle))
                 actionStyle = Application.Current.Resources["ButtonStyle_Action"];
             subYueBtn.Style = (Style)actionStyle;
-            mapRelative.Children.Add(subYueBtn);
+            mapRelative.Children.Add(subYueBtn, (Constraint)null);
 
             mapArea.Children.Add(mapRelative);
             m.Children.Add(mapArea);
