@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Model;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 using Xamarin.Forms;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.CustomerControls;
@@ -363,7 +364,7 @@ namespace DalvaTo.XamarinForm.Views
             // dropping the last character keeps it out of the sent and stored message. A
             // one-character message that is not blank becomes empty here.
             msg = msg.Substring(0, msg.Length - 1);
-            ChatHelper.SendWhisperMessage(UserToken, ChatFrendUserId, DemandId, ChatContentType.文字, msg, null);
+            ChatHelper.SendWhisperMessage(UserToken, ChatFrendUserId, DemandId, ChatContentType.文字, msg, null, null);
 
             MessageEditor.Text = "";
             var messageList = new List<ChatMessageModel>();
@@ -408,7 +409,7 @@ namespace DalvaTo.XamarinForm.Views
                 await DisplayAlert(GlobalVariable.prompt, "请填写消息内容", "确定");
                 return;
             }
-            ChatHelper.SendWhisperMessage(UserToken, ChatFrendUserId, DemandId, ChatContentType.文字, msg, null);
+            ChatHelper.SendWhisperMessage(UserToken, ChatFrendUserId, DemandId, ChatContentType.文字, msg, null, null);
 
             MessageEditor.Text = "";
             var messageList = new List<ChatMessageModel>();

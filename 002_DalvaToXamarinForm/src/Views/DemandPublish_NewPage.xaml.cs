@@ -114,7 +114,7 @@ namespace DalvaTo.XamarinForm.Views
             {
                 Command = new Command(async (o) =>
                 {
-                    await Navigation.PushAsync(new BusinessInfoListPage(Page.BusinessOrderPage));//选择地点
+                    await Navigation.PushAsync(new BusinessInfoListPage(EnumDefine.Page.BusinessOrderPage));//选择地点
                 }),
                 CommandParameter = DatingAddressStack,
             });

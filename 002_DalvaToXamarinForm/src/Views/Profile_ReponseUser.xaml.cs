@@ -87,7 +87,7 @@ namespace DalvaTo.XamarinForm.Views
             {
                 // The request type is fetched at click time because it decides between payment and
                 // direct confirmation.
-                CustomerDatingDemandDetailsResponseModel obj
+                DatingDemandDetailsReturnModel obj
                     = customerDemandService.DemandDetails(
                         new DatingDemandDetailsRequestModel()
                         {

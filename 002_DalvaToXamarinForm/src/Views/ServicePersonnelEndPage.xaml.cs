@@ -78,7 +78,7 @@ namespace DalvaTo.XamarinForm.Views
 			tap.Command = new Command((object o) =>
 			{
 				CustomerPersonalInfoResponseModel info = DependencyService.Get<ICustomerInfoService>().ViewCustomerHomePageJson(new CustomerPersonalInfoRequestModel() { Uid = DemandDetails.DemandUserId });
-				App.mainPage.Navigation.PushAsync(new Profile_View(info));
+				App.mainPage.Navigation.PushAsync(new Profile_View(info, demandid));
 			});
 			img.GestureRecognizers.Add(tap);
 			if (!string.IsNullOrEmpty(DemandDetails.CirclePicPath)) {
