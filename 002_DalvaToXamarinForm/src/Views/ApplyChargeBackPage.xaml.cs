@@ -4,8 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
-using DalvaTo.XamarinForm.Model.Pay;
-using DalvaTo.XamarinForm.Model.Webscoket;
 using DalvaTo.XamarinForm.Services;
 
 namespace DalvaTo.XamarinForm.Views

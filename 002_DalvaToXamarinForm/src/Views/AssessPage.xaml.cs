@@ -5,7 +5,6 @@ using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Model;
 using Xamarin.Forms;
-using DalvaTo.XamarinForm.Service;
 using DalvaTo.XamarinForm.CustomerControls;
 
 namespace DalvaTo.XamarinForm.Views

@@ -4,7 +4,6 @@ namespace DalvaTo.XamarinForm.Views
     using DalvaTo.XamarinForm.Services;
     using System;
     using System.Threading.Tasks;
-    using Utilities;
     using Xamarin.Forms;
     using DalvaTo.XamarinForm.Model;
     using static DalvaTo.XamarinForm.Model.EnumDefine;

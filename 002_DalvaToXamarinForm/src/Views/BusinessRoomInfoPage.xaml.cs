@@ -1,5 +1,4 @@
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.ModelHandler;
 using DalvaTo.XamarinForm.Services;
 using System;
 using System.Linq;

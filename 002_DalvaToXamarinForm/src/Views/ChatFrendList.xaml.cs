@@ -2,13 +2,10 @@ using System;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.ViewModels;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.Converter;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DalvaTo.XamarinForm.Controls;
 using DalvaTo.XamarinForm.Base;
-using DalvaTo.XamarinForm.Controls.Dialog;
 using ClientMessageType = DalvaTo.XamarinForm.Model.EnumDefine.ClientMessageType;
 using OrderCenterOrderType = DalvaTo.XamarinForm.Model.EnumDefine.OrderCenterOrderType;
 

@@ -4,7 +4,6 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
-using DalvaTo.XamarinForm.TopRightMenu;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using DalvaTo.XamarinForm.Base;
-using DalvaTo.XamarinForm.Extensions;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;

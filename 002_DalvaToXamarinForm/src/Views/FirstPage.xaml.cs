@@ -1,5 +1,3 @@
-using DalvaTo.Model;
-using DalvaTo.XamarinForm.ServiceRequest;
 using System;
 
 using Xamarin.Forms;

@@ -2,7 +2,6 @@ using DalvaTo.XamarinForm.Chat;
 using DalvaTo.XamarinForm.CustomerControls;
 using DalvaTo.XamarinForm.Model;
 using DalvaTo.XamarinForm.Services;
-using Plugin.Connectivity;
 using System;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;

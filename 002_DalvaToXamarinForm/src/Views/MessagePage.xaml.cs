@@ -1,5 +1,3 @@
-using DalvaTo.XamarinForm.Service;
-using Plugin.Connectivity;
 using Xamarin.Forms;
 using DalvaTo.XamarinForm.Model;
 

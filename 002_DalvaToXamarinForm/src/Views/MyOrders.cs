@@ -5,7 +5,6 @@ using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.ViewModels;
-using DalvaTo.XamarinForm.ViewModels.OrderContext;
 using SQLite;
 using Xamarin.Forms;
 

@@ -4,7 +4,6 @@ using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
 using Plugin.Connectivity;
-using Plugin.Media.Abstractions;
 using Xamarin.Forms;
 
 namespace DalvaTo.XamarinForm.Views

@@ -2,15 +2,12 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.CustomerControls;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
-using DalvaTo.XamarinForm.PopUpPages;
 using DalvaTo.XamarinForm.Services;
-using DalvaTo.XamarinForm.ViewModel;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Threading.Tasks;
 
 using Xamarin.Forms;
-using Xamarin.Forms.Maps;
 using Xamarin.Forms.Xaml;
 
 namespace DalvaTo.XamarinForm.Views 

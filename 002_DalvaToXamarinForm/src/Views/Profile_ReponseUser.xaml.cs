@@ -3,7 +3,6 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
-using Plugin.Connectivity;
 using Xamarin.Forms;
 using ICustomerDemandService = DalvaTo.XamarinForm.Services.ICustomerDemandService;
 using ICustomerInfoService = DalvaTo.XamarinForm.Services.ICustomerInfoService;

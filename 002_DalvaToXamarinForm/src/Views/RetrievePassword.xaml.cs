@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Model;
-using DialogUsage;
 using System.Text.RegularExpressions;
 using DalvaTo.XamarinForm.Chat;
 

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Linq;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.ModelBinders;
 using DalvaTo.XamarinForm.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using DalvaTo.XamarinForm.Common;
 using DalvaTo.XamarinForm.Model;
 using DalvaTo.XamarinForm.ViewModels;
 using Xamarin.Forms;

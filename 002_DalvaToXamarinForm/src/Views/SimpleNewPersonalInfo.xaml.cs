@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Services;
-using DalvaTo.XamarinForm.CommonModel;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using Xamarin.Forms;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Plugin.Media.Abstractions;
-using DalvaTo.XamarinForm.View;
 using DalvaTo.XamarinForm.Model;
 using Plugin.Media;
 using DalvaTo.XamarinForm.Services;

@@ -1,6 +1,4 @@
 using System;
-using DalvaTo.XamarinForm.Communications;
-using Octane.Xam.VideoPlayer;
 using Octane.Xam.VideoPlayer.Constants;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;

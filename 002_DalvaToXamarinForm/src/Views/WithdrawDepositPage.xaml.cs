@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using AsNum.XFControls;
 using DalvaTo.XamarinForm.Services;
 using DalvaTo.XamarinForm.Model;
 using Xamarin.Forms;
