@@ -2,6 +2,7 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
+using DalvaTo.XamarinForm.ViewModels;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
