@@ -27,7 +27,7 @@ namespace DalvaTo.XamarinForm.Views
         private SelectType _selectType;
         private SysAreaModel _area = new SysAreaModel();
         private DemandListPageViewModel _viewModel;
-        public ObservableCollection<DemandListModel> DataList = new ObservableCollection<DemandListModel>();
+        public ObservableCollection<DemandSercheResponseModel> DataList = new ObservableCollection<DemandSercheResponseModel>();
         /// <summary>
         /// firstIn is not read anywhere in this file.
         /// </summary>
