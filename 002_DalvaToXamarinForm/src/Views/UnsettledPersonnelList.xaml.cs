@@ -34,7 +34,7 @@ namespace DalvaTo.XamarinForm.Views
 	            // With no unsettled orders there is nothing to show, so the page closes itself.
 	            if (!orderData.Any())
 	            {
-	                this.PopPage();
+	                PropertiesHelper.PopPage(this);
 	            }
 	            foreach (var item in orderData)
 	            {
@@ -93,7 +93,7 @@ namespace DalvaTo.XamarinForm.Views
 	    {
 	        // The refund button's BindingContext is the row's ChargeBackBtn, per the XAML binding.
 	        var btnValue = ((sender as Button).BindingContext as BtnValue);
-	        this.PushPage(new ChargeBackPage(btnValue.OrderId));
+	        PropertiesHelper.PushPage(this, new ChargeBackPage(btnValue.OrderId));
 	    }
 
         async void ButtonOver_OnClicked(object sender, EventArgs e)
@@ -138,7 +138,7 @@ namespace DalvaTo.XamarinForm.Views
 	            {
 	                Uid = btnValue.ResponseUserId
 	            });
-	            this.PushPage(new Profile_View(res, 0));
+	            PropertiesHelper.PushPage(this, new Profile_View(res, 0));
 	        }
 	    }
 	    private async void TapPhoneGestureRecognizer_OnTapped(object sender, EventArgs e)
