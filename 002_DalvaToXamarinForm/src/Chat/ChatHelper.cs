@@ -17,7 +17,7 @@ namespace DalvaTo.XamarinForm.Chat
     /// </summary>
     public static class ChatHelper
     {
-        private static string _chatServerUrl = "https://chat.example/signalr/hubs";
+        private static string _chatServerUrl => Environment.GetEnvironmentVariable("DALVATO_CHAT_SERVER") ?? "https://chat.example/signalr/hubs";
 
         public static HubConnection _connectionChat;
         private static IHubProxy _chatHubProxy;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DalvaTo.App.Service.HttpRequest;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
@@ -12,6 +13,14 @@ namespace DalvaTo.App.Service
         public SysParaService()
         {
             _baseService = new BaseService();
+        }
+
+        /// <summary>
+        /// 获取系统参数 (the type asked for is sent as the request)
+        /// </summary>
+        public List<SysParaResponseModel> GetSysparaForDemandCondition(AppEnumDefine.GetSysParaType type)
+        {
+            return _baseService.RequestAndResponse<AppEnumDefine.GetSysParaType, List<SysParaResponseModel>>(type, ApiFunctionType.需求发布选择配置);
         }
 
         /// <summary>

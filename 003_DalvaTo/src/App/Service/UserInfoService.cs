@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using DalvaTo.App.Service.DataBase;
 using SQLite;
-using DalvaTo.XamarinForm.Util;
 using DalvaTo.XamarinForm.ViewModels;
 
 namespace DalvaTo.App.Service

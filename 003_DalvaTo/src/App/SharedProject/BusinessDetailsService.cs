@@ -1,5 +1,4 @@
 using DalvaTo.App.Service.HttpRequest;
-using DalvaTo.XamarinForm.DataConstruct;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;

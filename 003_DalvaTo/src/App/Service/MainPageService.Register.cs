@@ -1,0 +1,2 @@
+// Registers MainPageService with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.Service.MainPageService))]

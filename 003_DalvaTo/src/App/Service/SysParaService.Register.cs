@@ -1,0 +1,2 @@
+// Registers SysParaService with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.Service.SysParaService))]

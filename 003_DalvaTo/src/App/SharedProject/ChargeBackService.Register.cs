@@ -1,0 +1,2 @@
+// Registers ChargeBackService with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.SharedProject.ChargeBackService))]

@@ -1,0 +1,2 @@
+// Registers FileUploadService with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.SharedProject.FileUploadService))]

@@ -1,0 +1,2 @@
+// Registers FinancialRecordService with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.SharedProject.FinancialRecordService))]

@@ -1,0 +1,2 @@
+// Registers IdeaInfoService with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.SharedProject.IdeaInfoService))]

@@ -1,0 +1,2 @@
+// Registers LocalFile with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.SharedProject.LocalFile))]

@@ -1,0 +1,2 @@
+// Registers LocalService with Xamarin.Forms DependencyService.
+[assembly: Xamarin.Forms.Dependency(typeof(DalvaTo.App.SharedProject.LocalService))]
