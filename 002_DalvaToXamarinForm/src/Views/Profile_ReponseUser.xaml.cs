@@ -3,7 +3,6 @@ using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
-using Plugin.Connectivity;
 using Xamarin.Forms;
 using ICustomerDemandService = DalvaTo.XamarinForm.Services.ICustomerDemandService;
 using ICustomerInfoService = DalvaTo.XamarinForm.Services.ICustomerInfoService;
@@ -87,7 +86,7 @@ namespace DalvaTo.XamarinForm.Views
             {
                 // The request type is fetched at click time because it decides between payment and
                 // direct confirmation.
-                CustomerDatingDemandDetailsResponseModel obj
+                DatingDemandDetailsReturnModel obj
                     = customerDemandService.DemandDetails(
                         new DatingDemandDetailsRequestModel()
                         {
