@@ -375,9 +375,12 @@ namespace Xamarin.Forms.Platform.Android
             if (element.GetType().Name != "CheckBox") return false;
             var state = element.GetType().GetProperty("Checked") ?? element.GetType().GetProperty("IsChecked");
             if (state == null) return false;
-            var words = element.GetType().GetProperty("ShowLabel")?.GetValue(element) as string ?? element.GetType().GetProperty("Text")?.GetValue(element) as string ?? element.StyleId;
+            var words = element.GetType().GetProperty("Text")?.GetValue(element) as string ?? "";
             var on = (bool)state.GetValue(element);
-            Line(text, indent, new Item { Text = (on ? "[x] " : "[ ] ") + words, Key = words ?? "", Element = element, Tap = () => state.SetValue(element, !(bool)state.GetValue(element)) });
+            var view = (View)element;
+            Action toggle = () => state.SetValue(element, !(bool)state.GetValue(element));
+            if (view.GestureRecognizers.OfType<TapGestureRecognizer>().Any()) toggle = () => TapView(view);
+            Line(text, indent, new Item { Text = (on ? "[x] " : "[ ] ") + words, Key = words, Element = element, Tap = toggle });
             return true;
         }
 
