@@ -76,6 +76,11 @@ namespace DalvaTo.Server
             }
         }
 
+        public bool IsOnline(int userId)
+        {
+            lock (_store) return _logins.Values.Any(l => l.User.Id == userId);
+        }
+
         public void Disconnected(string connectionId)
         {
             lock (_store) _logins.Remove(connectionId);

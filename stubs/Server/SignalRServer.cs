@@ -75,7 +75,7 @@ namespace DalvaTo.Server
                 case "reconnect":
                     if (!_connections.TryGetValue(token ?? "", out var conn)) { ctx.Response.StatusCode = 404; return; }
                     if (transport == "serverSentEvents") await ServerSentEvents(ctx, conn);
-                    else if (transport == "longPolling") await Json(ctx, new JObject { ["C"] = "s-0," + _cursor, ["S"] = 1, ["M"] = new JArray() });
+                    else if (transport == "longPolling") await Json(ctx, JObject.Parse(Initialized()));
                     else ctx.Response.StatusCode = 400;
                     return;
                 case "poll":
@@ -104,6 +104,7 @@ namespace DalvaTo.Server
         {
             ctx.Response.ContentType = "text/event-stream";
             await ctx.Response.WriteAsync("data: initialized\n\n");
+            await ctx.Response.WriteAsync("data: " + Initialized() + "\n\n");
             await ctx.Response.Body.FlushAsync();
             try
             {
@@ -117,6 +118,12 @@ namespace DalvaTo.Server
             catch (OperationCanceledException)
             {
             }
+        }
+
+        /// <summary>The message that tells the client its transport is connected ("S":1).</summary>
+        private string Initialized()
+        {
+            return new JObject { ["C"] = "s-0," + _cursor, ["S"] = 1, ["M"] = new JArray() }.ToString(Formatting.None);
         }
 
         private async Task Poll(HttpContext ctx, Connection conn)
