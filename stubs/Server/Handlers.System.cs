@@ -25,23 +25,15 @@ namespace DalvaTo.Server
         }
 
         /// <summary>
-        /// The parameters a page asks for (SysParaRequestModel.SysParaTypes); without a list, the
-        /// demand conditions (11), the profile options (43) or every parameter (361).
+        /// The parameters a page asks for (SysParaRequestModel.SysParaTypes); the app's
+        /// GetSysparaForDemandCondition sends only its GetSysParaType and picks its types from
+        /// the answer, so without a list every parameter goes back, grouped by type.
         /// </summary>
         [Api(ApiFunctionType.需求发布选择配置, ApiFunctionType.个人资料配置, ApiFunctionType.查询单条系统参数, Anonymous = true)]
         private List<SysParaResponseModel> SysParas(Call call)
         {
             var asked = (call.Para ?? "").TrimStart().StartsWith("{") ? call.Get<SysParaRequestModel>().SysParaTypes : null;
-            if (asked != null && asked.Length > 0) return ParaGroups(asked);
-            switch (call.Code)
-            {
-                case ApiFunctionType.需求发布选择配置:
-                    return ParaGroups(new[] { SysParaType.职业, SysParaType.身高范围, SysParaType.风格, SysParaType.需求为Vip金额, SysParaType.需求最长预约时间限制, SysParaType.需求失效时间 });
-                case ApiFunctionType.个人资料配置:
-                    return ParaGroups(new[] { SysParaType.职业, SysParaType.身高范围, SysParaType.风格, SysParaType.收入, SysParaType.情感状况, SysParaType.兴趣爱好, SysParaType.个性标签, SysParaType.技能 });
-                default:
-                    return ParaGroups(_store.SysParas.Select(p => p.ParaType).Distinct());
-            }
+            return ParaGroups(asked != null && asked.Length > 0 ? asked : _store.SysParas.Select(p => p.ParaType).Distinct().ToArray());
         }
 
         /// <summary>The deduction ratio for cancelling now an order whose dating time is the one sent.</summary>
