@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 
 namespace DalvaTo.Server
@@ -31,8 +32,10 @@ namespace DalvaTo.Server
             var builder = WebApplication.CreateBuilder(args ?? new string[0]);
             if (args == null || !args.Contains("--urls")) builder.WebHost.UseUrls("http://127.0.0.1:" + port);
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
-            var app = builder.Build();
+            // The store is a service too, so a test can reach it (e.g. to set what only the pay service could).
             var store = Store.Load(seedFile ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            builder.Services.AddSingleton(store);
+            var app = builder.Build();
             var hub = new ChatServerHub(store);
             var handlers = new Handlers(store, hub);
             var signalR = new SignalRServer(hub);
