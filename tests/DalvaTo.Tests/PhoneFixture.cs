@@ -1,0 +1,52 @@
+// The start, as the tests use it: the server stand-in in-process on a free loopback port, the
+// settings pointed at it and at a fresh folder, and the app booted as examples/Phone boots it.
+// The app's statics and the device's main thread are one per process, so all tests share one phone.
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace DalvaTo.Tests
+{
+    public sealed class PhoneFixture : IDisposable
+    {
+        public WebApplication Server { get; }
+        public Screen Screen { get; }
+        /// <summary>The screen right after the start.</summary>
+        public string Started { get; }
+
+        public PhoneFixture()
+        {
+            Server = DalvaTo.Server.Program.Build(0);
+            Server.StartAsync().Wait();
+            var url = Server.Urls.First();
+            var folder = Path.Combine(Path.GetTempPath(), "DalvaTo.Tests", Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("DALVATO_API_SERVER", url + "/api");
+            Environment.SetEnvironmentVariable("DALVATO_LOG_SERVER", url + "/log");
+            Environment.SetEnvironmentVariable("DALVATO_CHAT_SERVER", url);
+            Environment.SetEnvironmentVariable("DALVATO_DEVICE_DIR", Path.Combine(folder, "files"));
+            Environment.SetEnvironmentVariable("DALVATO_EXTERNAL_DIR", Path.Combine(folder, "external"));
+            Screen = Phone.Program.Start();
+            Started = Screen.Settle();
+        }
+
+        /// <summary>The SMS code the server sent to this phone (no phone receives SMS here).</summary>
+        public string SmsCode(string phone) => Server.Services.GetRequiredService<DalvaTo.Server.Store>().SmsCodes[phone];
+
+        /// <summary>Runs a command on the screen; fails on a command the screen could not do.</summary>
+        public string Do(string command)
+        {
+            var text = Screen.Do(command);
+            Assert.False(text.StartsWith("no ") || text.StartsWith("error: "), command + " ->\n" + text);
+            return text;
+        }
+
+        public void Dispose() => Server.StopAsync().Wait();
+    }
+
+    [CollectionDefinition("phone")]
+    public class PhoneCollection : ICollectionFixture<PhoneFixture> { }
+}
