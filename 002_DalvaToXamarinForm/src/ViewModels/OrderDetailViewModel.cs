@@ -1,7 +1,7 @@
 using System;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 
-namespace DalvaTo.XamarinForm.ViewModels.OrderContext
+namespace DalvaTo.XamarinForm.ViewModels
 {
     /// <summary>
     /// A row of MyOrders: one user of the order and its buttons.
