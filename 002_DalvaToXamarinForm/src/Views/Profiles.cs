@@ -43,6 +43,8 @@ namespace DalvaTo.XamarinForm.Views
 
         public StackLayout _waring;
 
+        // The fields XamlG generates from Profiles.xaml: that generated copy is the one built.
+#if REPEATED_XAMLG_FIELDS
         [GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "0.0.0.0")]
         private Image Head;
 
@@ -120,6 +122,7 @@ namespace DalvaTo.XamarinForm.Views
 
         [GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "0.0.0.0")]
         private RadiusButton Chat_Button;
+#endif
 
         public Profiles(CustomerPersonalInfoResponseModel _customerInfoData, int demandid, bool IsChat = true)
         {

@@ -1,9 +1,8 @@
 namespace DalvaTo.XamarinForm.Views
 {
     using Base;
-    using Helpers;
     using Model;
-    using Model.EnumDefine;
+    using static Model.EnumDefine;
     using System;
     using System.Collections.Generic;
     using System.Linq;
