@@ -1,5 +1,4 @@
 using DalvaTo.XamarinForm.Base;
-using DalvaTo.XamarinForm.Extensions;
 using DalvaTo.XamarinForm.Model;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 using DalvaTo.XamarinForm.Services;
@@ -114,7 +113,7 @@ namespace DalvaTo.XamarinForm.Views
             {
                 Command = new Command(async (o) =>
                 {
-                    await Navigation.PushAsync(new BusinessInfoListPage(Page.BusinessOrderPage));//选择地点
+                    await Navigation.PushAsync(new BusinessInfoListPage(EnumDefine.Page.BusinessOrderPage));//选择地点
                 }),
                 CommandParameter = DatingAddressStack,
             });

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Linq;
 using System.Threading.Tasks;
 using DalvaTo.XamarinForm.Model;
-using DalvaTo.XamarinForm.ModelBinders;
 using DalvaTo.XamarinForm.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -78,7 +77,7 @@ namespace DalvaTo.XamarinForm.Views
 			tap.Command = new Command((object o) =>
 			{
 				CustomerPersonalInfoResponseModel info = DependencyService.Get<ICustomerInfoService>().ViewCustomerHomePageJson(new CustomerPersonalInfoRequestModel() { Uid = DemandDetails.DemandUserId });
-				App.mainPage.Navigation.PushAsync(new Profile_View(info));
+				App.mainPage.Navigation.PushAsync(new Profile_View(info, demandid));
 			});
 			img.GestureRecognizers.Add(tap);
 			if (!string.IsNullOrEmpty(DemandDetails.CirclePicPath)) {
