@@ -14,9 +14,6 @@ namespace DalvaTo.XamarinForm.Views
         RelativeLayout numStack;
         RadiusButton subYueBtn;
 
-        /// <summary>The four lists the list mode shows (ShowList).</summary>
-        enum ListType { 付费约, 友情约, 歌手榜, 商家 }
-
         /// <summary>
         /// OnAppearing calls it first; no piece of the page holds its body, so it does nothing.
         /// </summary>
