@@ -11,6 +11,8 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using static DalvaTo.XamarinForm.Model.EnumDefine;
 
+[assembly: Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
+
 namespace DalvaTo.XamarinForm
 {
     public partial class App : Application
