@@ -22,6 +22,7 @@ namespace Xamarin.Forms.Platform.Android
         readonly List<object> dialogs = new List<object>();
         List<Page> shown = new List<Page>();
         List<Item> items = new List<Item>();
+        readonly HashSet<Element> loadedMaps = new HashSet<Element>();
 
         /// <summary>A thing on the screen: its text line, and what a touch on it does.</summary>
         class Item
@@ -384,11 +385,12 @@ namespace Xamarin.Forms.Platform.Android
             return true;
         }
 
-        /// <summary>The map's pins (Xamarin.Forms.BaiduMaps): one line each; a tap is the pin's click.</summary>
+        /// <summary>The map's pins (Xamarin.Forms.BaiduMaps): one line each; a tap is the pin's click. A map shown the first time has loaded.</summary>
         bool Pins(Element element, string indent, StringBuilder text)
         {
             var property = element.GetType().GetProperty("Pins");
             if (property == null || !(property.GetValue(element) is IEnumerable pins)) return false;
+            if (loadedMaps.Add(element)) MainThread.Post(() => element.GetType().GetMethod("SendLoaded", Type.EmptyTypes)?.Invoke(element, null));
             text.Append(indent).Append("[map]\n");
             foreach (var pin in pins.Cast<object>().ToList())
             {
