@@ -10,5 +10,5 @@ server=$!
 trap 'kill $server' EXIT
 until (exec 3<>/dev/tcp/127.0.0.1/"$port") 2>/dev/null; do sleep 0.3; done
 DALVATO_API_SERVER=http://127.0.0.1:$port/api DALVATO_LOG_SERVER=http://127.0.0.1:$port/log \
-DALVATO_CHAT_SERVER=http://127.0.0.1:$port DALVATO_DEVICE_DIR=$device DALVATO_EXTERNAL_DIR=${DALVATO_EXTERNAL_DIR:-$device/../external} \
+DALVATO_CHAT_SERVER=http://127.0.0.1:$port DALVATO_DEVICE_POSITION=${DALVATO_DEVICE_POSITION:-29.562892,106.582605} DALVATO_DEVICE_DIR=$device DALVATO_EXTERNAL_DIR=${DALVATO_EXTERNAL_DIR:-$device/../external} \
 dotnet examples/Phone/bin/Debug/net10.0/Phone.dll

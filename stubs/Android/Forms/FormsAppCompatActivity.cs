@@ -39,6 +39,8 @@ namespace Xamarin.Forms
         public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
         {
             if (IsInitialized) return;
+            // The main looper's synchronization context, as on Android: awaits in the app's handlers come back to the main thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new Platform.Android.MainThreadContext());
             Device.PlatformServices = new Platform.Android.AndroidPlatformServices(activity);
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, Platform.Android.SystemResourcesProvider>();

@@ -111,6 +111,13 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
+    class MainThreadContext : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object state) => MainThread.Post(() => d(state));
+        public override void Send(SendOrPostCallback d, object state) => MainThread.Send(() => d(state));
+        public override SynchronizationContext CreateCopy() => this;
+    }
+
     /// <summary>Nothing is drawn, so animations end at once, as with animations turned off on the device.</summary>
     class AndroidTicker : Ticker
     {

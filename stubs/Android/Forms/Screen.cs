@@ -53,7 +53,12 @@ namespace Xamarin.Forms.Platform.Android
             {
                 Render();
                 try { error = Run(verb, rest); }
-                catch (Exception ex) { error = "error: " + ex; }
+                catch (Exception ex)
+                {
+                    // shown here; then it goes where Android sends an exception of a touch: the app's handler, else a crash
+                    error = "error: " + ex;
+                    MainThread.Post(() => System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(ex));
+                }
             });
             var text = Settle();
             return error == null ? text : error + "\n" + text;
@@ -337,7 +342,17 @@ namespace Xamarin.Forms.Platform.Android
 
         void Field(StringBuilder text, string indent, View view, string name, string value, Action<string> type)
         {
+            if (string.IsNullOrEmpty(name)) name = NameOf(view);
             Line(text, indent, new Item { Text = "[" + (name ?? "") + ": " + value + "]", Key = name ?? "", Element = view, Type = value2 => { if (view.IsEnabled) type(value2); } });
+        }
+
+        /// <summary>The x:Name of a field without a placeholder: the page's field that holds it.</summary>
+        string NameOf(View view)
+        {
+            foreach (var page in shown)
+                foreach (var field in page.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                    if (field.FieldType.IsInstanceOfType(view) && field.GetValue(page) == view) return field.Name;
+            return null;
         }
 
         static Action TapAbove(Element element)
