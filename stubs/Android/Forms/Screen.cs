@@ -22,6 +22,7 @@ namespace Xamarin.Forms.Platform.Android
         readonly List<object> dialogs = new List<object>();
         List<Page> shown = new List<Page>();
         List<Item> items = new List<Item>();
+        readonly HashSet<Element> loadedMaps = new HashSet<Element>();
 
         /// <summary>A thing on the screen: its text line, and what a touch on it does.</summary>
         class Item
@@ -405,6 +406,9 @@ namespace Xamarin.Forms.Platform.Android
             var property = element.GetType().GetProperty("Pins");
             if (property == null || !(property.GetValue(element) is IEnumerable pins)) return false;
             text.Append(indent).Append("[map]\n");
+            // the map's renderer: once on screen, the map loads (after this pass) and says so
+            if (loadedMaps.Add(element))
+                MainThread.Post(() => element.GetType().GetMethod("SendLoaded", Type.EmptyTypes)?.Invoke(element, null));
             foreach (var pin in pins.Cast<object>().ToList())
             {
                 var title = pin.GetType().GetProperty("Title")?.GetValue(pin) as string ?? "";
