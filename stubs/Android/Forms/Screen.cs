@@ -50,6 +50,7 @@ namespace Xamarin.Forms.Platform.Android
             var verb = space < 0 ? command : command.Substring(0, space);
             var rest = space < 0 ? "" : command.Substring(space + 1).Trim();
             string error = null;
+            var busy = BusyWorkers();
             MainThread.Send(() =>
             {
                 Render();
@@ -61,12 +62,17 @@ namespace Xamarin.Forms.Platform.Android
                     MainThread.Post(() => System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(ex));
                 }
             });
-            var text = Settle();
+            var text = Settle(busy);
             return error == null ? text : error + "\n" + text;
         }
 
-        /// <summary>Waits until the main thread is idle and the screen stays the same for a short quiet time.</summary>
-        public string Settle()
+        /// <summary>
+        /// Waits until the main thread is idle, no more background work runs than before (e.g. a service
+        /// call the page started), and the screen stays the same for a short quiet time.
+        /// </summary>
+        public string Settle() => Settle(BusyWorkers());
+
+        string Settle(int busyBefore)
         {
             string last = null;
             var deadline = DateTime.UtcNow.AddSeconds(20);
@@ -75,10 +81,18 @@ namespace Xamarin.Forms.Platform.Android
                 MainThread.WaitIdle();
                 string text = null;
                 MainThread.Send(() => text = Render());
-                if (text == last || DateTime.UtcNow > deadline) return text + DeviceLines();
+                var quiet = text == last && BusyWorkers() <= busyBefore && ThreadPool.PendingWorkItemCount == 0;
+                if (quiet || DateTime.UtcNow > deadline) return text + DeviceLines();
                 last = text;
                 Thread.Sleep(400);
             }
+        }
+
+        static int BusyWorkers()
+        {
+            ThreadPool.GetMaxThreads(out var max, out _);
+            ThreadPool.GetAvailableThreads(out var free, out _);
+            return max - free;
         }
 
         string DeviceLines()
