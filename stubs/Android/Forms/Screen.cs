@@ -50,18 +50,29 @@ namespace Xamarin.Forms.Platform.Android
             var verb = space < 0 ? command : command.Substring(0, space);
             var rest = space < 0 ? "" : command.Substring(space + 1).Trim();
             string error = null;
+            var busy = BusyWorkers();
             MainThread.Send(() =>
             {
                 Render();
                 try { error = Run(verb, rest); }
-                catch (Exception ex) { error = "error: " + ex; }
+                catch (Exception ex)
+                {
+                    // shown here; then it goes where Android sends an exception of a touch: the app's handler, else a crash
+                    error = "error: " + ex;
+                    MainThread.Post(() => System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(ex));
+                }
             });
-            var text = Settle();
+            var text = Settle(busy);
             return error == null ? text : error + "\n" + text;
         }
 
-        /// <summary>Waits until the main thread is idle and the screen stays the same for a short quiet time.</summary>
-        public string Settle()
+        /// <summary>
+        /// Waits until the main thread is idle, no more background work runs than before (e.g. a service
+        /// call the page started), and the screen stays the same for a short quiet time.
+        /// </summary>
+        public string Settle() => Settle(BusyWorkers());
+
+        string Settle(int busyBefore)
         {
             string last = null;
             var deadline = DateTime.UtcNow.AddSeconds(20);
@@ -70,10 +81,18 @@ namespace Xamarin.Forms.Platform.Android
                 MainThread.WaitIdle();
                 string text = null;
                 MainThread.Send(() => text = Render());
-                if (text == last || DateTime.UtcNow > deadline) return text + DeviceLines();
+                var quiet = text == last && BusyWorkers() <= busyBefore && ThreadPool.PendingWorkItemCount == 0;
+                if (quiet || DateTime.UtcNow > deadline) return text + DeviceLines();
                 last = text;
                 Thread.Sleep(400);
             }
+        }
+
+        static int BusyWorkers()
+        {
+            ThreadPool.GetMaxThreads(out var max, out _);
+            ThreadPool.GetAvailableThreads(out var free, out _);
+            return max - free;
         }
 
         string DeviceLines()
@@ -338,7 +357,17 @@ namespace Xamarin.Forms.Platform.Android
 
         void Field(StringBuilder text, string indent, View view, string name, string value, Action<string> type)
         {
+            if (string.IsNullOrEmpty(name)) name = NameOf(view);
             Line(text, indent, new Item { Text = "[" + (name ?? "") + ": " + value + "]", Key = name ?? "", Element = view, Type = value2 => { if (view.IsEnabled) type(value2); } });
+        }
+
+        /// <summary>The x:Name of a field without a placeholder: the page's field that holds it.</summary>
+        string NameOf(View view)
+        {
+            foreach (var page in shown)
+                foreach (var field in page.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                    if (field.FieldType.IsInstanceOfType(view) && field.GetValue(page) == view) return field.Name;
+            return null;
         }
 
         static Action TapAbove(Element element)
@@ -392,6 +421,9 @@ namespace Xamarin.Forms.Platform.Android
             if (property == null || !(property.GetValue(element) is IEnumerable pins)) return false;
             if (loadedMaps.Add(element)) MainThread.Post(() => element.GetType().GetMethod("SendLoaded", Type.EmptyTypes)?.Invoke(element, null));
             text.Append(indent).Append("[map]\n");
+            // the map's renderer: once on screen, the map loads (after this pass) and says so
+            if (loadedMaps.Add(element))
+                MainThread.Post(() => element.GetType().GetMethod("SendLoaded", Type.EmptyTypes)?.Invoke(element, null));
             foreach (var pin in pins.Cast<object>().ToList())
             {
                 var title = pin.GetType().GetProperty("Title")?.GetValue(pin) as string ?? "";
