@@ -414,12 +414,11 @@ namespace Xamarin.Forms.Platform.Android
             return true;
         }
 
-        /// <summary>The map's pins (Xamarin.Forms.BaiduMaps): one line each; a tap is the pin's click. A map shown the first time has loaded.</summary>
+        /// <summary>The map's pins (Xamarin.Forms.BaiduMaps): one line each; a tap is the pin's click.</summary>
         bool Pins(Element element, string indent, StringBuilder text)
         {
             var property = element.GetType().GetProperty("Pins");
             if (property == null || !(property.GetValue(element) is IEnumerable pins)) return false;
-            if (loadedMaps.Add(element)) MainThread.Post(() => element.GetType().GetMethod("SendLoaded", Type.EmptyTypes)?.Invoke(element, null));
             text.Append(indent).Append("[map]\n");
             // the map's renderer: once on screen, the map loads (after this pass) and says so
             if (loadedMaps.Add(element))
