@@ -256,7 +256,8 @@ namespace Xamarin.Forms.Platform.Android
             foreach (var page in now)
             {
                 page.IsPlatformEnabled = true;
-                page.SendAppearing();
+                // as Android's renderer: a page appears once its view is attached, a frame after it came on screen
+                if (!shown.Contains(page)) MainThread.PostDelayed(() => { if (shown.Contains(page)) page.SendAppearing(); }, 16);
             }
             shown = now;
             items = new List<Item>();
