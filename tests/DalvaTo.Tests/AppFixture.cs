@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace DalvaTo.Tests
+{
+    /// <summary>
+    /// The server stand-in in-process on a free loopback port, the settings pointed at it, and the
+    /// app booted as examples/Phone boots it. One app per run: its state is static.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        static int phones = new Random().Next(1000000, 9000000);
+        public WebApplication Server { get; }
+        public DalvaTo.Server.Store Store => (DalvaTo.Server.Store)Server.Services.GetService(typeof(DalvaTo.Server.Store));
+        public string ChatUrl { get; }
+        public Screen Screen { get; }
+
+        public AppFixture()
+        {
+            Server = DalvaTo.Server.Program.Build(0);
+            Server.StartAsync().GetAwaiter().GetResult();
+            var url = Server.Urls.First();
+            ChatUrl = url;
+            var dir = Path.Combine(Path.GetTempPath(), "dalvato-tests-" + Guid.NewGuid().ToString("N"));
+            foreach (var (name, folder) in new[] { ("DALVATO_DEVICE_DIR", "device"), ("DALVATO_EXTERNAL_DIR", "external"), ("DALVATO_GALLERY", "gallery") })
+            {
+                Directory.CreateDirectory(Path.Combine(dir, folder));
+                Environment.SetEnvironmentVariable(name, Path.Combine(dir, folder));
+            }
+            Environment.SetEnvironmentVariable("DALVATO_API_SERVER", url + "/api");
+            Environment.SetEnvironmentVariable("DALVATO_LOG_SERVER", url + "/log");
+            Environment.SetEnvironmentVariable("DALVATO_CHAT_SERVER", url);
+            Environment.SetEnvironmentVariable("DALVATO_DEVICE_POSITION", "39.9087,116.3975");
+            Screen = Phone.Program.Start() ?? throw new InvalidOperationException("the app did not start:\n" + string.Join("\n", Android.StandIn.DeviceScreen.Log));
+        }
+
+        /// <summary>A phone number no test has used.</summary>
+        public static string NewPhone() => "139" + System.Threading.Interlocked.Increment(ref phones).ToString("D8");
+
+        public void Dispose() => Server.StopAsync().GetAwaiter().GetResult();
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+}
