@@ -1,11 +1,18 @@
+using System;
+using System.Linq;
+using System.Threading;
 using DalvaTo.XamarinForm;
+using DalvaTo.XamarinForm.Chat;
 using DalvaTo.XamarinForm.Model;
 using DalvaTo.XamarinForm.Services;
+using Microsoft.AspNet.SignalR.Client;
 using Xamarin.Forms;
 using Xunit;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
 
 namespace DalvaTo.Tests
 {
+    /// <summary>Issue 7: accounts and chat, through the app's own services against the server stand-in.</summary>
     [Collection("app")]
     public class AccountTests
     {
@@ -22,6 +29,36 @@ namespace DalvaTo.Tests
             Assert.True(login.Status, login.Message);
             Assert.Equal(login.Token, DependencyService.Get<IlocalService>().GetLocalUser().Token);
             Assert.Equal(phone, app.Store.UserByToken(login.Token).Phone);
+        }
+
+        [Fact]
+        public void AnUnknownTokenClearsTheStoredUser()
+        {
+            AppFixture.NewUser();
+            Assert.NotNull(DependencyService.Get<IlocalService>().GetLocalUser());
+            AppFixture.As("not-a-token");
+            Assert.Null(DependencyService.Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = 1 }));
+            Assert.Null(DependencyService.Get<IlocalService>().GetLocalUser());
+            AppFixture.As("");
+        }
+
+        [Fact]
+        public void AChatMessageReachesTheOtherLoggedInUser()
+        {
+            var other = AppFixture.NewUser();
+            var received = new System.Collections.Concurrent.BlockingCollection<string>();
+            using (var hub = new HubConnection(app.ChatUrl))
+            {
+                var proxy = hub.CreateHubProxy("ChatServerHub");
+                proxy.On<string, string>("ReceiveMessage", (content, type) => received.Add(content));
+                hub.Start().Wait();
+                proxy.Invoke("ReceiveClientData", "{\"UserToken\":\"" + other + "\"}", "DalvaTo.Chat.Common.RequestLoginData").Wait();
+
+                var me = AppFixture.NewUser();
+                ChatHelper.SendWhisperMessage(me, app.Store.UserByToken(other).Id, 0, ChatContentType.文字, "你好", null, null);
+                Assert.True(received.TryTake(out var message, TimeSpan.FromSeconds(10)));
+                Assert.Contains("你好", message);
+            }
         }
     }
 }

@@ -41,6 +41,18 @@ namespace DalvaTo.Tests
         /// <summary>A phone number no test has used.</summary>
         public static string NewPhone() => "139" + System.Threading.Interlocked.Increment(ref phones).ToString("D8");
 
+        /// <summary>A new user, registered and logged in through the app's service; the app now calls as that user.</summary>
+        public static string NewUser(string phone = null)
+        {
+            phone = phone ?? NewPhone();
+            var users = Xamarin.Forms.DependencyService.Get<DalvaTo.XamarinForm.Services.IUserInfoService>();
+            users.UserRegister(new DalvaTo.XamarinForm.Model.ClientUserInfo { Phone = phone, Pwd = "pw123456" });
+            return As(users.UserLogin(new DalvaTo.XamarinForm.Model.ClientUserInfo { Phone = phone, Pwd = "pw123456" }).Token);
+        }
+
+        /// <summary>The app calls with this token from now on (as the login page sets it).</summary>
+        public static string As(string token) => DalvaTo.XamarinForm.App.Token = token;
+
         public void Dispose() => Server.StopAsync().GetAwaiter().GetResult();
     }
 
