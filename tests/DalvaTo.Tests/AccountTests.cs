@@ -58,6 +58,7 @@ namespace DalvaTo.Tests
                 ChatHelper.SendWhisperMessage(me, app.Store.UserByToken(other).Id, 0, ChatContentType.文字, "你好", null, null);
                 Assert.True(received.TryTake(out var message, TimeSpan.FromSeconds(10)));
                 Assert.Contains("你好", message);
+                hub.Stop(TimeSpan.FromSeconds(1));
             }
         }
     }

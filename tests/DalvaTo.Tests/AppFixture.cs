@@ -53,7 +53,8 @@ namespace DalvaTo.Tests
         /// <summary>The app calls with this token from now on (as the login page sets it).</summary>
         public static string As(string token) => DalvaTo.XamarinForm.App.Token = token;
 
-        public void Dispose() => Server.StopAsync().GetAwaiter().GetResult();
+        // The app's chat connection stays open: no waiting for it to end.
+        public void Dispose() => Server.StopAsync(new System.Threading.CancellationToken(true)).GetAwaiter().GetResult();
     }
 
     [CollectionDefinition("app")]
