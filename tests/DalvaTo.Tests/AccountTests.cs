@@ -32,6 +32,19 @@ namespace DalvaTo.Tests
         }
 
         [Fact]
+        public void AWrongPasswordShowsItsMessageOnTheLoginPage()
+        {
+            var phone = AppFixture.NewPhone();
+            AppFixture.NewUser(phone);
+            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.Login()));
+            app.Screen.Do("type phone " + phone);
+            app.Screen.Do("type password wrong-password");
+            Assert.Contains("密码错误", app.Screen.Do("tap loginbtn"));
+            app.Screen.Do("answer 确定");
+            app.Screen.Do("back");
+        }
+
+        [Fact]
         public void AnUnknownTokenClearsTheStoredUser()
         {
             AppFixture.NewUser();
