@@ -13,29 +13,31 @@ using static DalvaTo.XamarinForm.Model.EnumDefine;
 namespace DalvaTo.Tests
 {
     /// <summary>Issue 7: accounts and chat, through the app's own services against the server stand-in.</summary>
-    [Collection("app")]
-    public class AccountTests
+    [Collection("phone")]
+    public class AccountTests : System.IDisposable
     {
-        readonly AppFixture app;
-        public AccountTests(AppFixture app) { this.app = app; }
+        readonly PhoneFixture app;
+        public AccountTests(PhoneFixture app) { this.app = app; }
+        public void Dispose() => Users.LogOut();
+        DalvaTo.Server.Store Store => (DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store));
 
         [Fact]
         public void RegisterThenLogInKeepsTheTokenInTheLocalStore()
         {
             var users = DependencyService.Get<IUserInfoService>();
-            var phone = AppFixture.NewPhone();
+            var phone = Users.NewPhone();
             Assert.True(users.UserRegister(new ClientUserInfo { Phone = phone, Pwd = "pw123456" }));
             var login = users.UserLogin(new ClientUserInfo { Phone = phone, Pwd = "pw123456" });
             Assert.True(login.Status, login.Message);
             Assert.Equal(login.Token, DependencyService.Get<IlocalService>().GetLocalUser().Token);
-            Assert.Equal(phone, app.Store.UserByToken(login.Token).Phone);
+            Assert.Equal(phone, Store.UserByToken(login.Token).Phone);
         }
 
         [Fact]
         public void AWrongPasswordShowsItsMessageOnTheLoginPage()
         {
-            var phone = AppFixture.NewPhone();
-            AppFixture.NewUser(phone);
+            var phone = Users.NewPhone();
+            Users.NewUser(phone);
             Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.Login()));
             app.Screen.Do("type phone " + phone);
             app.Screen.Do("type password wrong-password");
@@ -47,28 +49,28 @@ namespace DalvaTo.Tests
         [Fact]
         public void AnUnknownTokenClearsTheStoredUser()
         {
-            AppFixture.NewUser();
+            Users.NewUser();
             Assert.NotNull(DependencyService.Get<IlocalService>().GetLocalUser());
-            AppFixture.As("not-a-token");
+            Users.As("not-a-token");
             Assert.Null(DependencyService.Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = 1 }));
             Assert.Null(DependencyService.Get<IlocalService>().GetLocalUser());
-            AppFixture.As("");
+            Users.As("");
         }
 
         [Fact]
         public void AChatMessageReachesTheOtherLoggedInUser()
         {
-            var other = AppFixture.NewUser();
+            var other = Users.NewUser();
             var received = new System.Collections.Concurrent.BlockingCollection<string>();
-            using (var hub = new HubConnection(app.ChatUrl))
+            using (var hub = new HubConnection(Environment.GetEnvironmentVariable("DALVATO_CHAT_SERVER")))
             {
                 var proxy = hub.CreateHubProxy("ChatServerHub");
                 proxy.On<string, string>("ReceiveMessage", (content, type) => received.Add(content));
                 hub.Start().Wait();
                 proxy.Invoke("ReceiveClientData", "{\"UserToken\":\"" + other + "\"}", "DalvaTo.Chat.Common.RequestLoginData").Wait();
 
-                var me = AppFixture.NewUser();
-                ChatHelper.SendWhisperMessage(me, app.Store.UserByToken(other).Id, 0, ChatContentType.文字, "你好", null, null);
+                var me = Users.NewUser();
+                ChatHelper.SendWhisperMessage(me, Store.UserByToken(other).Id, 0, ChatContentType.文字, "你好", null, null);
                 Assert.True(received.TryTake(out var message, TimeSpan.FromSeconds(10)));
                 Assert.Contains("你好", message);
                 hub.Stop(TimeSpan.FromSeconds(1));

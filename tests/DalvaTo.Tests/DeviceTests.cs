@@ -8,16 +8,17 @@ using Xunit;
 namespace DalvaTo.Tests
 {
     /// <summary>Issue 9: the head's own rules the jobs rest on (the pay result is in OrderTests).</summary>
-    [Collection("app")]
-    public class DeviceTests
+    [Collection("phone")]
+    public class DeviceTests : System.IDisposable
     {
-        readonly AppFixture app;
-        public DeviceTests(AppFixture app) { this.app = app; }
+        readonly PhoneFixture app;
+        public DeviceTests(PhoneFixture app) { this.app = app; }
+        public void Dispose() => Users.LogOut();
 
         [Fact]
         public void ATappedPushNotificationOpensThePageItNames()
         {
-            AppFixture.NewUser();
+            Users.NewUser();
             var stack = XamarinForm.App.mainPage.Navigation.NavigationStack;
             // No custom content: the receiver's default (a new video) opens nothing.
             Assert.True(PushManager.ClickNotification("约唱吧", "新视频", null));

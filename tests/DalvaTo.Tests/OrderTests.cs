@@ -10,27 +10,28 @@ using static DalvaTo.XamarinForm.Model.EnumDefine;
 namespace DalvaTo.Tests
 {
     /// <summary>Issue 8: demands, responses, orders, payment and refunds, through the app's own services.</summary>
-    [Collection("app")]
-    public class OrderTests
+    [Collection("phone")]
+    public class OrderTests : System.IDisposable
     {
-        readonly AppFixture app;
-        public OrderTests(AppFixture app) { this.app = app; }
+        readonly PhoneFixture app;
+        public OrderTests(PhoneFixture app) { this.app = app; }
+        public void Dispose() => Users.LogOut();
 
         static T Get<T>() where T : class => DependencyService.Get<T>();
 
         /// <summary>One user publishes, another finds and responds, the publisher sees the response and chooses.</summary>
         static (string publisher, string singer, int demand, MyDatingDemandDetailsUserModel chosen) Deal()
         {
-            var publisher = AppFixture.NewUser();
+            var publisher = Users.NewUser();
             var demand = Get<ICustomerDemandService>().DemandCreate(new CustomerDatingDemanCreatRequestdModel
             {
                 num = 1, datingTime = DateTime.Now.AddDays(2), datingAddress = "KTV", datingType = DatingType.付费约, totalPrice = 300,
                 Longitude = 116.40m, Latitude = 39.91m, duration = 3, sysAreaID = 1
             }).Id;
-            var singer = AppFixture.NewUser();
+            var singer = Users.NewUser();
             Assert.Contains(Get<ICustomerDemandService>().DemandSerch(new DemandSercheRequestModel { Longitude = 116.39, Latitude = 39.90, DatingType = DatingType.付费约 }), d => d.Id == demand);
             var response = Get<IDemandResponseService>().ResponseDatingDemand(new DemandResponseRequestModel { demandId = demand }).ResponsId;
-            AppFixture.As(publisher);
+            Users.As(publisher);
             Assert.Contains(Get<ICustomerDemandService>().DemandChooseShow(new DemandChooseModel { demandID = demand }).Result, r => r.Id == response);
             return (publisher, singer, demand, Get<IDemandResponseService>().ConfirmCustomer(new ResponseChooseRequestModel { responseID = response }));
         }
@@ -41,7 +42,7 @@ namespace DalvaTo.Tests
             var (publisher, singer, demand, chosen) = Deal();
             Assert.True(chosen.Result, chosen.Message);
             Assert.Equal(1, Get<IOrderCenterService>().MyOrganized(new MyOrderCenterRequestModel()).Result.Single(o => o.DemandId == demand).OrderNum);
-            AppFixture.As(singer);
+            Users.As(singer);
             Assert.Equal(chosen.Message, Get<IOrderCenterService>().MyJoin(new MyOrderCenterRequestModel()).Result.Single(o => o.DemandId == demand).OrderId);
         }
 
