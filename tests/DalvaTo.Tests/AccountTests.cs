@@ -54,7 +54,6 @@ namespace DalvaTo.Tests
             Users.As("not-a-token");
             Assert.Null(DependencyService.Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = 1 }));
             Assert.Null(DependencyService.Get<IlocalService>().GetLocalUser());
-            Users.As("");
         }
 
         [Fact]
