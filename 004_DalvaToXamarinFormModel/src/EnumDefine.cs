@@ -6,6 +6,15 @@ namespace DalvaTo.XamarinForm.Model
     public class EnumDefine
     {
         /// <summary>
+        /// The member's own name, the first one declared for its value: the other names the code reads
+        /// stand for the same values, and ToString may give any of them.
+        /// </summary>
+        public static string NameOf(System.Enum value)
+        {
+            return System.Linq.Enumerable.First(value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static), f => f.GetValue(null).Equals(value)).Name;
+        }
+
+        /// <summary>
         /// 性別
         /// </summary>
         public enum Sex
@@ -111,7 +120,7 @@ namespace DalvaTo.XamarinForm.Model
             技能 = 32,
             个人资料填写 = 41,
             个人封面修改 = 51,
-            Entry_Address = 地址, BirthDay = 生日, DatePicker_Birthday = 生日,
+            Entry_Address = 个人资料填写, BirthDay = 生日, DatePicker_Birthday = 生日,
             Height = 身高, Picker_Height = 身高, Weight = 体重, Picker_Weight = 体重,
             Zhiye = 职业, Picker_Industry = 职业, Shouru = 收入, Picker_Income = 收入,
             Hunxing = 风格, Picker_Style = 风格, Tuoyuan = 感情状况, Picker_Emotional = 感情状况,

@@ -31,7 +31,7 @@ namespace DalvaTo.XamarinForm.Views
             _userInfo = DependencyService.Get<IUserInfoService>();
             _customerInfoService = DependencyService.Get<ICustomerInfoService>();
             InitializeComponent();
-            Title = editElement.ToString();
+            Title = EnumDefine.NameOf(editElement);
 
             NickName.Text = value[0];
             Descripition.Text = value[1];

@@ -20,7 +20,7 @@ namespace DalvaTo.XamarinForm.Views
             _editElement = editElement;
             _customerInfoService = DependencyService.Get<ICustomerInfoService>();
             InitializeComponent();
-            Title = editElement.ToString();
+            Title = EnumDefine.NameOf(editElement);
 
             if (_editElement == EnumDefine.EditElement.BirthDay)
             {

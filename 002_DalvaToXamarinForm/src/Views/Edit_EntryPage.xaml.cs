@@ -22,7 +22,7 @@ namespace DalvaTo.XamarinForm.Views
             _editElement = editElement;
             _customerInfoService = DependencyService.Get<ICustomerInfoService>();
             InitializeComponent();
-            Title = editElement.ToString();
+            Title = EnumDefine.NameOf(editElement);
             Entry.Text = value[0];
         }
 

@@ -27,7 +27,7 @@ namespace DalvaTo.XamarinForm.Views
             _sex = sex;
             _customerInfoService = DependencyService.Get<ICustomerInfoService>();
             InitializeComponent();
-            Title = editElement.ToString();
+            Title = EnumDefine.NameOf(editElement);
             // The view model is the instance declared in the XAML as the list's BindingContext, so
             // it exists only after InitializeComponent.
             _viewModel = (PickerListPageViewModel)MyPicker.BindingContext;

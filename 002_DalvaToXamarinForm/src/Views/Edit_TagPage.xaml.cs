@@ -37,7 +37,7 @@ namespace DalvaTo.XamarinForm.Views
             _sysParaService = DependencyService.Get<ISysParaService>();
             _customerInfoService = DependencyService.Get<ICustomerInfoService>();
             InitializeComponent();
-            Title = editElement.ToString();
+            Title = EnumDefine.NameOf(editElement);
             _sysList = _sysParaService.GetSysparaForDemandCondition(AppEnumDefine.GetSysParaType.None);
             // Stays empty when the field is not one of the three tag kinds, so no buttons are
             // built.

@@ -100,7 +100,7 @@ namespace DalvaTo.XamarinForm.Views
 				CircleImage = o.CircleHeadImage,
 				Name = o.Name,
 				StrTime = GetTimeSpan(o.EndTime),//等距离时间
-				UserStatus = o.OrderRecordStatus.ToString(),
+				UserStatus = EnumDefine.NameOf(o.OrderRecordStatus),
 				Detail = new OrderDetailViewModelBackData
 				{
 					ID = o.ID,
