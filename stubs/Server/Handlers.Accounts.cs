@@ -103,7 +103,7 @@ namespace DalvaTo.Server
         private BoolResultModel UpdatePassword(Call call)
         {
             var req = call.Get<UpdatePasswordModel>();
-            if (call.User.Password != req.oldpass) throw new ApiException("原密码错误");
+            if (call.User.Password != req.oldpass) return Bool(false);
             if (string.IsNullOrEmpty(req.newpass)) throw new ApiException("新密码不能为空", FaileType.参数为空);
             call.User.Password = req.newpass;
             return Bool(true);
