@@ -109,15 +109,15 @@ namespace DalvaTo.Server
             return SplitPage(call, Ordered(rows, r.OrderType, x => x.Distance, x => x.RecommendPrice ?? 0), r.Page);
         }
 
-        /// <summary>No reviewer here: an application with a price is granted at once and the applicant told so.</summary>
+        /// <summary>No reviewer here: an application (the app sends it without a price) is granted at once and the applicant told so;
+        /// the singer takes orders once a price is set (修改服务金额).</summary>
         [Api(ApiFunctionType.申请成为推荐者)]
         private BoolResultModel ApplyRecommend(Call call)
         {
             var r = call.Get<CustomerApplyRecommendedModel>();
-            if (r.RecommendPrice <= 0) return Bool(false);
             var u = call.User;
             u.RecommendPrice = r.RecommendPrice;
-            u.AcceptRecommend = true;
+            u.AcceptRecommend = r.RecommendPrice > 0;
             u.RecommendStatus = CustomerRecommendStatus.平台推荐用户;
             _hub.Notify(u.Id, null, ClientMessageType.平台推荐用户通过, "您已成为平台推荐歌手");
             return Bool(true);
