@@ -44,7 +44,8 @@ namespace DalvaTo.Tests
             return text;
         }
 
-        public void Dispose() => Server.StopAsync().Wait();
+        // The app's chat connection stays open: stop without waiting for it (else 30 s).
+        public void Dispose() => Server.StopAsync(new System.Threading.CancellationToken(true)).Wait();
     }
 
     [CollectionDefinition("phone")]
