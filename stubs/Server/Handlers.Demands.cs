@@ -14,12 +14,13 @@ namespace DalvaTo.Server
             return _store.Demands.FirstOrDefault(d => d.Id == id && !d.Deleted) ?? throw new ApiException("需求不存在", FaileType.数据查询错误);
         }
 
+        /// <summary>In km, as the pages show it ({0:f2}km).</summary>
         private static double Distance(double lat1, double lon1, double lat2, double lon2)
         {
             const double r = 6371000;
             double rad(double d) => d * Math.PI / 180;
             var a = Math.Pow(Math.Sin(rad(lat2 - lat1) / 2), 2) + Math.Cos(rad(lat1)) * Math.Cos(rad(lat2)) * Math.Pow(Math.Sin(rad(lon2 - lon1) / 2), 2);
-            return Math.Round(2 * r * Math.Asin(Math.Sqrt(a)));
+            return Math.Round(2 * r * Math.Asin(Math.Sqrt(a)) / 1000, 2);
         }
 
         /// <summary>The area and every area under it.</summary>

@@ -21,7 +21,7 @@ namespace DalvaTo.Server
         private SplitPageResult<BusinessInfoListResponseModel> Merchants(Call call)
         {
             var r = call.Get<BusinessInfoListRequest>();
-            var rows = _store.Merchants.Select(m => Copy(m.Info, i => i.Distance = Distance(r.Latitude, r.Longitude, i.Latitude, i.Longitude).ToString("0")));
+            var rows = _store.Merchants.Select(m => Copy(m.Info, i => i.Distance = Distance(r.Latitude, r.Longitude, i.Latitude, i.Longitude).ToString("0.00")));
             if (r.Area != null && r.Area.ID > 1) { var areas = AreaAndBelow(r.Area.ID); rows = rows.Where(i => areas.Contains(i.AreaID)); }
             var prices = _store.Merchants.ToDictionary(m => m.Info.ID, m => m.Rooms.Count == 0 ? 0 : m.Rooms.Min(x => x.Price));
             return SplitPage(call, Ordered(rows, r.OrderType, i => double.Parse(i.Distance), i => prices[i.ID]), r.Page);
