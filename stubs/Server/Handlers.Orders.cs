@@ -40,7 +40,12 @@ namespace DalvaTo.Server
         [Api(ApiFunctionType.选择响应者)]
         private MyDatingDemandDetailsUserModel ChooseResponder(Call call)
         {
-            var resp = _store.Responses.FirstOrDefault(r => r.Id == call.Get<ResponseChooseRequestModel>().responseID && !r.Deleted) ?? throw new ApiException("响应不存在", FaileType.数据查询错误);
+            return Choose(call, call.Get<ResponseChooseRequestModel>().responseID);
+        }
+
+        private MyDatingDemandDetailsUserModel Choose(Call call, int responseId)
+        {
+            var resp = _store.Responses.FirstOrDefault(r => r.Id == responseId && !r.Deleted) ?? throw new ApiException("响应不存在", FaileType.数据查询错误);
             var d = DemandOf(resp.DemandId);
             if (d.UserId != call.User.Id) throw new ApiException("不是您的需求");
             var order = _store.Orders.FirstOrDefault(o => o.ResponseId == resp.Id && o.Status == OrderStatus.执行中);
@@ -335,6 +340,8 @@ namespace DalvaTo.Server
         private ShowPayDemandDetailReturnModel PayDetail(Call call)
         {
             var r = call.Get<DemandIDandResponseID>();
+            // the publisher's 我要约 on a responder opens the pay page with no order yet: the choice makes the unpaid order
+            if (!_store.Orders.Any(x => x.DemandId == r.DemandID && x.ResponseId == r.ResponseID)) Choose(call, r.ResponseID);
             var o = _store.Orders.FirstOrDefault(x => x.DemandId == r.DemandID && x.ResponseId == r.ResponseID && x.DemandUserId == call.User.Id) ?? throw new ApiException("订单不存在", FaileType.数据查询错误);
             return new ShowPayDemandDetailReturnModel
             {
