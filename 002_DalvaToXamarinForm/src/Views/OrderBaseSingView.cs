@@ -1,3 +1,4 @@
+using System.Linq;
 using Xamarin.Forms;
 
 namespace DalvaTo.XamarinForm.Views
@@ -45,7 +46,14 @@ namespace DalvaTo.XamarinForm.Views
 	/// <summary>我发起的约唱</summary>
 	public class OrderBaseSingView : OrderCenterRowView
 	{
-		protected override ViewCell CreateCell (OrderCenter page) { return page.LoadOrderCell (); }
+		protected override ViewCell CreateCell (OrderCenter page)
+		{
+			var cell = page.LoadOrderCell ();
+			// MyOrganizedModel has no Rating: an organized demand is rated order by order from its detail (MyOrders), not from this row
+			foreach (var button in cell.View.Descendants ().OfType<Button> ().Where (b => b.Text == "评价"))
+				button.IsVisible = false;
+			return cell;
+		}
 	}
 
 	/// <summary>我参加的约唱</summary>
