@@ -118,7 +118,7 @@ namespace DalvaTo.Server
             return SplitPage(call, rows, req.Page);
         }
 
-        /// <summary>A demand with its orders (ID: the demand).</summary>
+        /// <summary>A demand with its orders (ID: the demand). Number and SimplePrice stay empty: MyOrders writes them (num + "人", totalPrice + "元/人").</summary>
         [Api(ApiFunctionType.订单详情, ApiFunctionType.订单中心订单详情)]
         private OrderDetailModel OrderDetail(Call call)
         {
@@ -128,9 +128,9 @@ namespace DalvaTo.Server
             var r = d.Request;
             return new OrderDetailModel
             {
-                Id = d.Id, num = r.num, Number = orders.FirstOrDefault()?.OrderNo, createTime = r.createTime, datingTime = r.datingTime, datingAddress = r.datingAddress,
+                Id = d.Id, num = r.num, createTime = r.createTime, datingTime = r.datingTime, datingAddress = r.datingAddress,
                 timenn = r.duration + "小时", sex = r.sex, datingType = r.datingType, totalPrice = r.totalPrice, AllPrice = r.totalPrice.ToString("0.00"),
-                Price = r.totalPrice / Math.Max(r.num, 1), SimplePrice = (r.totalPrice / Math.Max(r.num, 1)).ToString("0.00"), Longitude = r.Longitude, Latitude = r.Latitude,
+                Price = r.totalPrice / Math.Max(r.num, 1), Longitude = r.Longitude, Latitude = r.Latitude,
                 ResponseIsEnd = orders.Count > 0 && orders.All(o => o.ResponseEndTime.HasValue), duration = r.duration, sysAreaID = r.sysAreaID,
                 status = d.Status == CustomerDatingDemandStatus.进行中 ? OrderStatus.执行中 : OrderStatus.完结, endTime = r.endTime, publishStatus = r.publishStatus,
                 isPubPersnolInfo = r.isPubPersnolInfo, Condition = r.Condition, OrderUserList = orders.Select(OrderRow).ToList()
