@@ -172,13 +172,13 @@ namespace DalvaTo.Server
             }
         }
 
-        /// <summary>The orders of a demand that its publisher has not yet confirmed as ended.</summary>
+        /// <summary>The caller's orders as a publisher not yet confirmed as ended (the app sends 1, not a demand).</summary>
         [Api(ApiFunctionType.未结算人员列表)]
         private List<MyUnsettledPersonnelResponseModel> Unsettled(Call call)
         {
-            var d = DemandOf(call.GetInt());
-            return _store.Orders.Where(o => o.DemandId == d.Id && o.DemandUserId == call.User.Id && o.Status == OrderStatus.执行中).Select(o =>
+            return _store.Orders.Where(o => o.DemandUserId == call.User.Id && o.Status == OrderStatus.执行中).Select(o =>
             {
+                var d = DemandOf(o.DemandId);
                 var u = _store.UserById(o.ResponseUserId);
                 var btn = new BtnValue { OrderId = o.Id, isvisible = o.PayStatus == OrderPayStatus.已支付, Price = o.Price, DatingTime = d.Request.datingTime, PayStatus = o.PayStatus };
                 return new MyUnsettledPersonnelResponseModel
