@@ -812,7 +812,7 @@ namespace DalvaTo.XamarinForm.Model
             空闲 = 0,
             预定 = 1,
             使用中 = 2,
-            Using = 使用中,
+            Using = 空闲,
         }
 
         /// <summary>
