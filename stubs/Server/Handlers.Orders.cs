@@ -40,7 +40,12 @@ namespace DalvaTo.Server
         [Api(ApiFunctionType.选择响应者)]
         private MyDatingDemandDetailsUserModel ChooseResponder(Call call)
         {
-            var resp = _store.Responses.FirstOrDefault(r => r.Id == call.Get<ResponseChooseRequestModel>().responseID && !r.Deleted) ?? throw new ApiException("响应不存在", FaileType.数据查询错误);
+            return Choose(call, call.Get<ResponseChooseRequestModel>().responseID);
+        }
+
+        private MyDatingDemandDetailsUserModel Choose(Call call, int responseId)
+        {
+            var resp = _store.Responses.FirstOrDefault(r => r.Id == responseId && !r.Deleted) ?? throw new ApiException("响应不存在", FaileType.数据查询错误);
             var d = DemandOf(resp.DemandId);
             if (d.UserId != call.User.Id) throw new ApiException("不是您的需求");
             var order = _store.Orders.FirstOrDefault(o => o.ResponseId == resp.Id && o.Status == OrderStatus.执行中);
@@ -113,7 +118,7 @@ namespace DalvaTo.Server
             return SplitPage(call, rows, req.Page);
         }
 
-        /// <summary>A demand with its orders (ID: the demand).</summary>
+        /// <summary>A demand with its orders (ID: the demand). Number and SimplePrice stay empty: MyOrders writes them (num + "人", totalPrice + "元/人").</summary>
         [Api(ApiFunctionType.订单详情, ApiFunctionType.订单中心订单详情)]
         private OrderDetailModel OrderDetail(Call call)
         {
@@ -123,9 +128,9 @@ namespace DalvaTo.Server
             var r = d.Request;
             return new OrderDetailModel
             {
-                Id = d.Id, num = r.num, Number = orders.FirstOrDefault()?.OrderNo, createTime = r.createTime, datingTime = r.datingTime, datingAddress = r.datingAddress,
+                Id = d.Id, num = r.num, createTime = r.createTime, datingTime = r.datingTime, datingAddress = r.datingAddress,
                 timenn = r.duration + "小时", sex = r.sex, datingType = r.datingType, totalPrice = r.totalPrice, AllPrice = r.totalPrice.ToString("0.00"),
-                Price = r.totalPrice / Math.Max(r.num, 1), SimplePrice = (r.totalPrice / Math.Max(r.num, 1)).ToString("0.00"), Longitude = r.Longitude, Latitude = r.Latitude,
+                Price = r.totalPrice / Math.Max(r.num, 1), Longitude = r.Longitude, Latitude = r.Latitude,
                 ResponseIsEnd = orders.Count > 0 && orders.All(o => o.ResponseEndTime.HasValue), duration = r.duration, sysAreaID = r.sysAreaID,
                 status = d.Status == CustomerDatingDemandStatus.进行中 ? OrderStatus.执行中 : OrderStatus.完结, endTime = r.endTime, publishStatus = r.publishStatus,
                 isPubPersnolInfo = r.isPubPersnolInfo, Condition = r.Condition, OrderUserList = orders.Select(OrderRow).ToList()
@@ -167,13 +172,13 @@ namespace DalvaTo.Server
             }
         }
 
-        /// <summary>The orders of a demand that its publisher has not yet confirmed as ended.</summary>
+        /// <summary>The caller's orders as a publisher not yet confirmed as ended (the app sends 1, not a demand).</summary>
         [Api(ApiFunctionType.未结算人员列表)]
         private List<MyUnsettledPersonnelResponseModel> Unsettled(Call call)
         {
-            var d = DemandOf(call.GetInt());
-            return _store.Orders.Where(o => o.DemandId == d.Id && o.DemandUserId == call.User.Id && o.Status == OrderStatus.执行中).Select(o =>
+            return _store.Orders.Where(o => o.DemandUserId == call.User.Id && o.Status == OrderStatus.执行中).Select(o =>
             {
+                var d = DemandOf(o.DemandId);
                 var u = _store.UserById(o.ResponseUserId);
                 var btn = new BtnValue { OrderId = o.Id, isvisible = o.PayStatus == OrderPayStatus.已支付, Price = o.Price, DatingTime = d.Request.datingTime, PayStatus = o.PayStatus };
                 return new MyUnsettledPersonnelResponseModel
@@ -335,6 +340,8 @@ namespace DalvaTo.Server
         private ShowPayDemandDetailReturnModel PayDetail(Call call)
         {
             var r = call.Get<DemandIDandResponseID>();
+            // the publisher's 我要约 on a responder opens the pay page with no order yet: the choice makes the unpaid order
+            if (!_store.Orders.Any(x => x.DemandId == r.DemandID && x.ResponseId == r.ResponseID)) Choose(call, r.ResponseID);
             var o = _store.Orders.FirstOrDefault(x => x.DemandId == r.DemandID && x.ResponseId == r.ResponseID && x.DemandUserId == call.User.Id) ?? throw new ApiException("订单不存在", FaileType.数据查询错误);
             return new ShowPayDemandDetailReturnModel
             {
