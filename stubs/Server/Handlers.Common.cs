@@ -32,9 +32,10 @@ namespace DalvaTo.Server
             return _store.Orders.Count(o => (o.DemandUserId == user.Id || o.ResponseUserId == user.Id) && o.Status == OrderStatus.执行中);
         }
 
+        /// <summary>The singer's open order the main page shows (its panel says the other side has paid): a paid one, or one with nothing to pay.</summary>
         private ServantOrderSelecReturntModel CurrentServantOrder(User user)
         {
-            var o = _store.Orders.LastOrDefault(x => x.ResponseUserId == user.Id && x.Status == OrderStatus.执行中);
+            var o = _store.Orders.LastOrDefault(x => x.ResponseUserId == user.Id && x.Status == OrderStatus.执行中 && (x.PayStatus == OrderPayStatus.已支付 || x.Price == 0));
             return o == null ? null : ServantOrderOf(o);
         }
 
