@@ -150,6 +150,8 @@ namespace DalvaTo.XamarinForm.Views
             {
                 await DisplayAlert(GlobalVariable.prompt, "注册失败", "确认"); return;
             }
+            // UserRegister saved the user with its token, as login does; the app's token follows, as after login.
+            App.Token = userInfo.Token ?? "";
             //上传百度Channel
             try
             {
