@@ -65,9 +65,10 @@ namespace DalvaTo.Server
             };
         }
 
+        /// <summary>Open demands of a tab: 付费约, or 友情约, whose publish page offers AA约 and 我买单 (免费约).</summary>
         private IEnumerable<Demand> OpenDemands(DatingType type)
         {
-            return _store.Demands.Where(d => !d.Deleted && d.Status == CustomerDatingDemandStatus.进行中 && d.Request.datingType == type && d.Request.datingTime > DateTime.Now.AddHours(-d.Request.duration));
+            return _store.Demands.Where(d => !d.Deleted && d.Status == CustomerDatingDemandStatus.进行中 && (d.Request.datingType == DatingType.付费约) == (type == DatingType.付费约) && d.Request.datingTime > DateTime.Now.AddHours(-d.Request.duration));
         }
 
         [Api(ApiFunctionType.需求发布)]
