@@ -150,8 +150,9 @@ namespace DalvaTo.XamarinForm.Views
             {
                 await DisplayAlert(GlobalVariable.prompt, "注册失败", "确认"); return;
             }
-            // UserRegister saved the user with its token, as login does; the app's token follows, as after login.
+            // UserRegister saved the user with its token, as login does; the app's token and the chat sign-in follow, as after login.
             App.Token = userInfo.Token ?? "";
+            Chat.ChatHelper.UserLogin(userInfo.Token);
             //上传百度Channel
             try
             {
