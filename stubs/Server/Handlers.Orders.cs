@@ -244,7 +244,8 @@ namespace DalvaTo.Server
         private List<ServantOrderEndReturnModel> ServantEnd(Call call)
         {
             var o = ServantOrder(call, call.Get<ServantOrderEndModel>().orderID);
-            if (!o.ResponseStartTime.HasValue) throw new ApiException("服务尚未开始");
+            // the main page's order panel (ServicePersonnelEndPage) sends this for its 约会开始 button: a waiting order starts
+            if (!o.ResponseStartTime.HasValue) return ServantStart(call).Select(row => Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(row), e))).ToList();
             o.ResponseEndTime = o.ResponseEndTime ?? DateTime.Now;
             var row = ServantRow(o);
             return new List<ServantOrderEndReturnModel> { Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(row), e)) };
