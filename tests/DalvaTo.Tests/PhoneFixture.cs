@@ -44,6 +44,14 @@ namespace DalvaTo.Tests
             return text;
         }
 
+        /// <summary>Runs a command, then looks again (up to 10 s) until the screen shows the text: work the page started may still run.</summary>
+        public string DoUntil(string command, string expected)
+        {
+            var text = Do(command);
+            for (var i = 0; i < 25 && !text.Contains(expected); i++) { System.Threading.Thread.Sleep(400); text = Screen.Settle(); }
+            return text;
+        }
+
         // The app's chat connection stays open: stop without waiting for it (else 30 s).
         public void Dispose() => Server.StopAsync(new System.Threading.CancellationToken(true)).Wait();
     }

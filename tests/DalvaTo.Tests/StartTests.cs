@@ -32,7 +32,7 @@ namespace DalvaTo.Tests
             phone.Do("type 好昵称更能拉近距离 小明");
             Assert.Contains("恭喜您完成注册", phone.Do("tap 完成"));
             phone.Do("answer 确定");
-            Assert.Contains("小明", phone.Do("menu"));
+            Assert.Contains("小明", phone.DoUntil("menu", "小明"));
 
             // log out from the settings, then log in again with the new account
             phone.Do("tap 设置");
@@ -44,7 +44,7 @@ namespace DalvaTo.Tests
             phone.Do("type phone 13900139077");
             phone.Do("type password secret123");
             phone.Do("tap loginbutton.png");
-            var menu = phone.Do("tap myhome.png");
+            var menu = phone.DoUntil("tap myhome.png", "小明");
             Assert.Contains("[side menu]", menu);
             Assert.Contains("小明", menu);
         }
