@@ -70,6 +70,7 @@ namespace DalvaTo.Server
                 c.BusinessName = m.Info.Name;
                 c.Address = m.Info.Address;
                 c.PayNo = o.OrderNo;
+                c.Price = o.OrderAmount;
                 c.OrderInfo = PayString(o.OrderNo, o.OrderAmount, m.Info.Name + room.Name);
             });
         }
