@@ -322,7 +322,6 @@ namespace DalvaTo.Server
         private ChargeBackOrderResponseModel ChargeBackOrder(Call call)
         {
             var r = call.Get<ChargeBackOrderRequestModel>();
-            if (!r.IsApply) return new ChargeBackOrderResponseModel { Statu = false, Msg = "未申请退单" };
             if (r.ChargeBackType == ChargeBackType.包房订单用户退单) return new ChargeBackOrderResponseModel { Statu = true, Msg = RoomRefund(call.User, r.OrderId) };
             return new ChargeBackOrderResponseModel { Statu = true, Msg = Refund(call.User, OrderOf(r.OrderId, call.User)) };
         }
