@@ -244,7 +244,8 @@ namespace DalvaTo.Server
         private List<ServantOrderEndReturnModel> ServantEnd(Call call)
         {
             var o = ServantOrder(call, call.Get<ServantOrderEndModel>().orderID);
-            if (!o.ResponseStartTime.HasValue) throw new ApiException("服务尚未开始");
+            // The singer's order panel sends this code from its 开始 button: an order not yet started starts here.
+            if (!o.ResponseStartTime.HasValue) return ServantStart(call).Select(r => Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(r), e))).ToList();
             o.ResponseEndTime = o.ResponseEndTime ?? DateTime.Now;
             var row = ServantRow(o);
             return new List<ServantOrderEndReturnModel> { Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(row), e)) };
