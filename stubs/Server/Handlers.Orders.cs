@@ -244,8 +244,8 @@ namespace DalvaTo.Server
         private List<ServantOrderEndReturnModel> ServantEnd(Call call)
         {
             var o = ServantOrder(call, call.Get<ServantOrderEndModel>().orderID);
-            // the main page's order panel (ServicePersonnelEndPage) sends this for its 约会开始 button: a waiting order starts
-            if (!o.ResponseStartTime.HasValue) return ServantStart(call).Select(row => Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(row), e))).ToList();
+            // The singer's order panel sends this code from its 开始 button: an order not yet started starts here.
+            if (!o.ResponseStartTime.HasValue) return ServantStart(call).Select(r => Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(r), e))).ToList();
             o.ResponseEndTime = o.ResponseEndTime ?? DateTime.Now;
             var row = ServantRow(o);
             return new List<ServantOrderEndReturnModel> { Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(row), e)) };
@@ -323,7 +323,6 @@ namespace DalvaTo.Server
         private ChargeBackOrderResponseModel ChargeBackOrder(Call call)
         {
             var r = call.Get<ChargeBackOrderRequestModel>();
-            if (!r.IsApply) return new ChargeBackOrderResponseModel { Statu = false, Msg = "未申请退单" };
             if (r.ChargeBackType == ChargeBackType.包房订单用户退单) return new ChargeBackOrderResponseModel { Statu = true, Msg = RoomRefund(call.User, r.OrderId) };
             return new ChargeBackOrderResponseModel { Statu = true, Msg = Refund(call.User, OrderOf(r.OrderId, call.User)) };
         }
