@@ -119,7 +119,7 @@ namespace DalvaTo.Server
                 duration = r.duration, sysAreaID = r.sysAreaID, Status = d.Status == CustomerDatingDemandStatus.进行中 ? OrderStatus.执行中 : OrderStatus.完结,
                 endTime = r.endTime, publishStatus = r.publishStatus, isPubPersnolInfo = r.isPubPersnolInfo, height = p.Height?.ToString(), job = p.Job,
                 age = age, nickName = p.NickName, conditionHeight = r.Condition?.height, ConditionJob = r.Condition?.job, ConditionStyle = r.Condition?.style,
-                demandSex = r.sex.ToString(), Income = p.Income, PhoneNumber = r.isPubPersnolInfo ? u.Phone : null
+                demandSex = EnumDefine.NameOf(r.sex), Income = p.Income, PhoneNumber = r.isPubPersnolInfo ? u.Phone : null
             };
         }
 

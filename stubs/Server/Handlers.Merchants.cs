@@ -136,7 +136,7 @@ namespace DalvaTo.Server
                     StartTime = o.PreOrderTime, EndTime = o.EndTime, Address = m.Info.Address, AddressView = m.Info.Address, ContactNumber = m.Info.ContactNumber,
                     PayTime = o.PayTime, GenerateTime = o.CreateTime, DeleteBtnInfo = new DeleteBtnModel { DemandId = o.Id, IsShowBtn = o.Status != OrderStatus.执行中 },
                     ChargeBackInfo = new DeleteBtnModel { DemandId = o.Id, IsShowBtn = o.Status == OrderStatus.执行中 && o.PayStatus == OrderPayStatus.已支付 },
-                    BussnessName = m.Info.Name, RoomName = room.Name, DetailStatu = o.Status.ToString(), IsApplyChargeBack = o.ChargeBackApplied, RoomOrderLockTime = lockHours
+                    BussnessName = m.Info.Name, RoomName = room.Name, DetailStatu = EnumDefine.NameOf(o.Status), IsApplyChargeBack = o.ChargeBackApplied, RoomOrderLockTime = lockHours
                 };
             });
             return SplitPage(call, rows, req.Page);

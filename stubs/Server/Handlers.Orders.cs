@@ -80,7 +80,7 @@ namespace DalvaTo.Server
                 DemandStatus = d.Status == CustomerDatingDemandStatus.进行中 ? OrderStatus.执行中 : OrderStatus.完结, ID = o.Id, Name = other.NickName,
                 DemandUserID = o.DemandUserId, ResponseUserID = o.ResponseUserId, totalPrice = d.Request.totalPrice, Price = o.Price,
                 ResponseIsEnd = o.ResponseEndTime.HasValue, OrderId = o.OrderNo, DemandIsEnd = o.DemandEndTime.HasValue, Amount = o.Price, GenerateTime = o.CreateTime,
-                Status = o.Status, UserStatus = o.RecordStatus.ToString(), StatuBtn = o.PayStatus.ToString(), OrderType = OrderCenterOrderType.发起的约唱订单,
+                Status = o.Status, UserStatus = EnumDefine.NameOf(o.RecordStatus), StatuBtn = EnumDefine.NameOf(o.PayStatus), OrderType = OrderCenterOrderType.发起的约唱订单,
                 Place = d.Request.datingAddress, HeadImage = other.HeadPath, CircleHeadImage = other.HeadCirclePath, Sex = other.Sex, Num = d.Request.num,
                 StartTime = o.ResponseStartTime, EndTime = o.DemandEndTime, Address = d.Request.datingAddress, ContactNumber = _store.UserById(o.ResponseUserId).Phone,
                 PayTime = o.PayTime, OrderRecordStatus = o.RecordStatus, PayStatus = o.PayStatus, DemandHasRating = o.DemandHasRating
@@ -184,7 +184,7 @@ namespace DalvaTo.Server
                 return new MyUnsettledPersonnelResponseModel
                 {
                     OrderId = o.Id, ResponseUserId = u.Id, NickName = u.Profile.NickName, HeadImage = u.Profile.HeadPath, Sex = u.Profile.Sex, OrderStatus = o.Status,
-                    StartTime = o.ResponseStartTime ?? d.Request.datingTime, Price = o.Price, time = d.Request.datingTime.ToString("yyyy-MM-dd HH:mm"), status = o.RecordStatus.ToString(),
+                    StartTime = o.ResponseStartTime ?? d.Request.datingTime, Price = o.Price, time = d.Request.datingTime.ToString("yyyy-MM-dd HH:mm"), status = EnumDefine.NameOf(o.RecordStatus),
                     BtnValue = btn, ChargeBackBtn = btn, DatingTime = d.Request.datingTime, PayStatus = o.PayStatus, OrderRecordStatus = o.RecordStatus, Phone = u.Phone,
                     HeadImgClick = new HeadImgClick { HeadPath = u.Profile.HeadPath, DemandId = d.Id, ResponseUserId = u.Id, ResponseId = o.ResponseId }
                 };
