@@ -75,5 +75,43 @@ namespace DalvaTo.Tests
                 hub.Stop(TimeSpan.FromSeconds(1));
             }
         }
+
+        [Fact]
+        public void AChatMessageFromAnotherUserIsStoredByTheApp()
+        {
+            var me = Users.NewUser();
+            ChatHelper.UserLogin(me);
+            var other = Users.NewUser();
+            Users.As(me);
+            using (var hub = new HubConnection(Environment.GetEnvironmentVariable("DALVATO_CHAT_SERVER")))
+            {
+                var proxy = hub.CreateHubProxy("ChatServerHub");
+                hub.Start().Wait();
+                proxy.Invoke("ReceiveClientData", "{\"UserToken\":\"" + other + "\"}", "DalvaTo.Chat.Common.RequestLoginData").Wait();
+                proxy.Invoke("ReceiveClientData", "{\"SendUserToken\":\"" + other + "\",\"ReceiveUserId\":" + Store.UserByToken(me).Id + ",\"ContentType\":" + (int)ChatContentType.文字 + ",\"Message\":\"在吗\"}",
+                    "DalvaTo.Chat.Common.RequestChatData").Wait();
+                var history = new ChatMessageHelper();
+                var otherId = Store.UserByToken(other).Id;
+                for (var i = 0; i < 25 && !history.GetMessageHistoryByFrend(me, otherId, 0).Any(); i++) Thread.Sleep(400);
+                Assert.Equal("在吗", history.GetMessageHistoryByFrend(me, otherId, 0).Single().MessageContent);
+                hub.Stop(TimeSpan.FromSeconds(1));
+            }
+        }
+
+        [Fact]
+        public void RegisteringWithAWrongSmsCodeIsRefused()
+        {
+            var phone = Users.NewPhone();
+            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.Register()));
+            app.Do("type 手机号码 " + phone);
+            app.Do("tap 获取验证码");
+            app.Do("type 验证码 " + (app.SmsCode(phone) == "123456" ? "654321" : "123456"));
+            app.Do("type 6-32位密码 secret123");
+            app.Do("type 确认密码 secret123");
+            Assert.Contains("验证码输入错误", app.Do("tap registeredbutton_red.png"));
+            app.Do("answer 确定");
+            app.Do("back");
+            Assert.Null(Store.UserByPhone(phone));
+        }
     }
 }

@@ -72,5 +72,19 @@ namespace DalvaTo.Tests
             Assert.True(orders.ChargeBack(new ChargeBackRequestModel { OrderId = order.ID }).Status);
             Assert.Equal(OrderStatus.失效, orders.OrderInfo(new ServantOrderEndModel { orderID = order.ID }).Status);
         }
+
+        [Fact]
+        public void AReservedRoomIsListedInTheOrderCentresRoomTab()
+        {
+            Users.NewUser();
+            var merchant = Get<IBusinessInfoService>().GetBusinessLst(new BusinessInfoListRequest { Longitude = 116.39, Latitude = 39.90 }).Result.First();
+            var details = Get<IBusinessDetailsService>().GetBusinessDetails(new BusinessDetailsModel { businessID = merchant.ID });
+            var room = details.rooms.First().ID;
+            var reserved = Get<IBusinessRoomService>().GetBusinessRoom(new DemandIDandResponseID { DemandID = details.DemandID, ResponseID = room });
+            Assert.False(string.IsNullOrEmpty(reserved.PayNo));
+            var order = Get<IOrderCenterService>().RoomOrder(new MyOrderCenterRequestModel()).Result.Single();
+            Assert.Equal(room, order.RoomId);
+            Assert.Equal(OrderPayStatus.未支付, order.PayStatus);
+        }
     }
 }

@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using DalvaTo.XamarinForm.Model;
+using DalvaTo.XamarinForm.Services;
+using Xamarin.Forms;
+using Xunit;
+using static DalvaTo.XamarinForm.Model.EnumDefine;
+
+namespace DalvaTo.Tests
+{
+    /// <summary>Profiles, uploads, withdrawals and the area cache, through the app's own services.</summary>
+    [Collection("phone")]
+    public class ProfileTests : System.IDisposable
+    {
+        readonly PhoneFixture app;
+        public ProfileTests(PhoneFixture app) { this.app = app; }
+        public void Dispose() => Users.LogOut();
+        DalvaTo.Server.Store Store => (DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store));
+
+        static T Get<T>() where T : class => DependencyService.Get<T>();
+
+        [Fact]
+        public void AnEditedNicknameShowsOnTheHomePageAndThePersonalPage()
+        {
+            Users.NewUser();
+            var profiles = Get<ICustomerInfoService>();
+            Assert.True(profiles.EditInfoElement(new EditInfoElementRequestModel { EditElement = EditElement.昵称, Values = new[] { "小红" } }).Statu);
+            Assert.Equal("小红", profiles.ViewCustomerHomePageJson(new CustomerPersonalInfoRequestModel()).NickName);
+            Assert.Equal("小红", profiles.PersonlInfo().NickName_New);
+        }
+
+        [Fact]
+        public void AnUploadedPictureIsServedAtTheUrlTheUploadReturned()
+        {
+            Users.NewUser();
+            var bytes = new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
+            var upload = Get<IFileUploadService>().CustomerUploadImage(new ImageUploadRequestModel { FileBytes = bytes, FileName = "head.png", Type = UploadType.ProfilesImage });
+            Assert.True(upload.UploadStatus);
+            using (var http = new HttpClient())
+                Assert.Equal(bytes, http.GetByteArrayAsync(upload.AdjuctModels.HttpPath).Result);
+        }
+
+        [Fact]
+        public void AWithdrawalAboveTheBalanceIsRefusedOneWithinItIsTaken()
+        {
+            var me = Users.NewUser();
+            Store.UserByToken(me).Balance = 100;
+            var account = Get<IShowAccountMsgService>();
+            var fee = Math.Round(50 * account.ShowAccountBalance().Poundage, 2);
+            Assert.False(account.Withdrawal(new WithdrawalRequstModel { money = 101, AmountAccount = "a@b.cn", RealName = "王" }).Success);
+            Assert.Equal(100, account.ShowAccountBalance().Balance);
+            Assert.True(account.Withdrawal(new WithdrawalRequstModel { money = 50, AmountAccount = "a@b.cn", RealName = "王" }).Success);
+            Assert.Equal(50 - fee, account.ShowAccountBalance().Balance);
+        }
+
+        [Fact]
+        public void TheAreaCacheFilledAtTheStartGivesProvincesAndTheirCities()
+        {
+            var users = Get<IUserInfoService>();
+            Assert.True(users.JudgeArea());
+            var guangdong = users.GetAreaByPID(1).Single(a => a.Name == "广东省");
+            Assert.Contains(users.GetAreaByPID(guangdong.DateID), a => a.Name == "广州市");
+        }
+    }
+}
