@@ -245,8 +245,8 @@ namespace DalvaTo.Server
         {
             var o = ServantOrder(call, call.Get<ServantOrderEndModel>().orderID);
             // The singer's order panel sends this code from its 开始 button: an order not yet started starts here.
-            if (!o.ResponseStartTime.HasValue) return ServantStart(call).Select(r => Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(r), e))).ToList();
-            o.ResponseEndTime = o.ResponseEndTime ?? DateTime.Now;
+            if (!o.ResponseStartTime.HasValue) ServantStart(call);
+            else o.ResponseEndTime = o.ResponseEndTime ?? DateTime.Now;
             var row = ServantRow(o);
             return new List<ServantOrderEndReturnModel> { Copy(new ServantOrderEndReturnModel(), e => Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(row), e)) };
         }
