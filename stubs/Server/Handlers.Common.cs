@@ -29,7 +29,7 @@ namespace DalvaTo.Server
 
         private int OpenOrderCount(User user)
         {
-            return _store.Orders.Count(o => (o.DemandUserId == user.Id || o.ResponseUserId == user.Id) && o.Status == OrderStatus.执行中);
+            return _store.Orders.Count(o => o.DemandUserId == user.Id && o.Status == OrderStatus.执行中);
         }
 
         /// <summary>The singer's open order the main page shows (its panel says the other side has paid): a paid one, or one with nothing to pay.</summary>

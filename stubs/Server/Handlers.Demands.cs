@@ -59,7 +59,7 @@ namespace DalvaTo.Server
             {
                 Id = d.Id, UserId = d.UserId, Price = r.totalPrice, Address = r.datingAddress, AddressView = r.datingAddress,
                 Longitude = (double)r.Longitude, Latitude = (double)r.Latitude, DatingTime = r.datingTime, PushTime = d.CreateTime, CreateTime = d.CreateTime,
-                Sex = u.Sex, Age = u.Birthday.HasValue ? (int?)AgeOf(u.Birthday.Value) : null, NickName = r.isPubPersnolInfo ? u.NickName : "匿名",
+                Sex = r.sex, Age = u.Birthday.HasValue ? (int?)AgeOf(u.Birthday.Value) : null, NickName = r.isPubPersnolInfo ? u.NickName : "匿名",
                 IsPubPersnolInfo = r.isPubPersnolInfo, Distance = Distance(lat, lon, (double)r.Latitude, (double)r.Longitude),
                 HeadImage = u.HeadPath, CircleHeadImage = u.HeadCirclePath, Num = r.num, SysAreaID = r.sysAreaID, PriceVisible = r.datingType == DatingType.付费约
             };
@@ -123,11 +123,12 @@ namespace DalvaTo.Server
             };
         }
 
-        [Api(ApiFunctionType.是否我的需求)]
+        /// <summary>Open to all, as the pages ask it before opening any demand; false for a caller not logged in.</summary>
+        [Api(ApiFunctionType.是否我的需求, Anonymous = true)]
         private BoolResultModel IsMyDemand(Call call)
         {
             var id = call.Get<DatingDemandDetailsRequestModel>().demandId;
-            return Bool(_store.Demands.Any(d => d.Id == id && d.UserId == call.User.Id));
+            return Bool(call.User != null && _store.Demands.Any(d => d.Id == id && d.UserId == call.User.Id));
         }
 
         [Api(ApiFunctionType.当前是否存在正在进行的需求)]

@@ -134,11 +134,11 @@ namespace DalvaTo.Server
             return new CustomerApplyRecommendedResponseModel { ResponseResult = true, ResponseMessage = "修改成功", StatusResult = u.AcceptRecommend };
         }
 
+        /// <summary>The caller's own status: both pages send the constant 1, which is no user id.</summary>
         [Api(ApiFunctionType.平台推荐用户状态查询)]
         private CustomerApplyRecommendedStatusModel RecommendStatus(Call call)
         {
-            var id = call.GetInt();
-            return RecommendStatusOf(id > 0 ? UserOrCaller(call, id) : call.User);
+            return RecommendStatusOf(call.User);
         }
 
         /// <summary>A recommended singer switches taking orders on or off.</summary>

@@ -28,7 +28,7 @@ namespace DalvaTo.Server
             var o = new Order
             {
                 Id = _store.NextId(), DemandId = d.Id, ResponseId = resp.Id, DemandUserId = d.UserId, ResponseUserId = resp.UserId,
-                Price = d.Request.datingType == DatingType.免费约 ? 0 : d.Request.totalPrice / Math.Max(d.Request.num, 1),
+                Price = d.Request.datingType == DatingType.免费约 ? 0 : d.Request.totalPrice,
                 Status = OrderStatus.执行中, RecordStatus = OrderRecordStatu.等待开始, PayStatus = OrderPayStatus.未支付, CreateTime = DateTime.Now
             };
             o.OrderNo = "YC" + DateTime.Now.ToString("yyyyMMdd") + o.Id.ToString("000000");

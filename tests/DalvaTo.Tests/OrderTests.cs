@@ -20,20 +20,71 @@ namespace DalvaTo.Tests
         static T Get<T>() where T : class => DependencyService.Get<T>();
 
         /// <summary>One user publishes, another finds and responds, the publisher sees the response and chooses.</summary>
-        static (string publisher, string singer, int demand, MyDatingDemandDetailsUserModel chosen) Deal()
+        static (string publisher, string singer, int demand, MyDatingDemandDetailsUserModel chosen) Deal(int num = 1, decimal price = 300)
         {
             var publisher = Users.NewUser();
-            var demand = Get<ICustomerDemandService>().DemandCreate(new CustomerDatingDemanCreatRequestdModel
-            {
-                num = 1, datingTime = DateTime.Now.AddDays(2), datingAddress = "KTV", datingType = DatingType.付费约, totalPrice = 300,
-                Longitude = 116.40m, Latitude = 39.91m, duration = 3, sysAreaID = 1
-            }).Id;
+            var demand = Publish(num, price);
             var singer = Users.NewUser();
             Assert.Contains(Get<ICustomerDemandService>().DemandSerch(new DemandSercheRequestModel { Longitude = 116.39, Latitude = 39.90, DatingType = DatingType.付费约 }), d => d.Id == demand);
             var response = Get<IDemandResponseService>().ResponseDatingDemand(new DemandResponseRequestModel { demandId = demand }).ResponsId;
             Users.As(publisher);
             Assert.Contains(Get<ICustomerDemandService>().DemandChooseShow(new DemandChooseModel { demandID = demand }).Result, r => r.Id == response);
             return (publisher, singer, demand, Get<IDemandResponseService>().ConfirmCustomer(new ResponseChooseRequestModel { responseID = response }));
+        }
+
+        static int Publish(int num = 1, decimal price = 300, Sex sex = Sex.男)
+        {
+            return Get<ICustomerDemandService>().DemandCreate(new CustomerDatingDemanCreatRequestdModel
+            {
+                num = num, datingTime = DateTime.Now.AddDays(2), datingAddress = "KTV", datingType = DatingType.付费约, totalPrice = price,
+                Longitude = 116.40m, Latitude = 39.91m, duration = 3, sysAreaID = 1, sex = sex
+            }).Id;
+        }
+
+        /// <summary>A deal the singer started and the publisher ended; the test's own call marks the order paid.</summary>
+        (string publisher, string singer, int order) Ended()
+        {
+            var (publisher, singer, demand, _) = Deal();
+            var order = Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = demand }).ID;
+            ((DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store))).Orders.Single(o => o.Id == order).PayStatus = OrderPayStatus.已支付;
+            Users.As(singer);
+            Get<ICustomerDemandService>().ServantOrderEnd(new ServantOrderEndModel { orderID = order });
+            Users.As(publisher);
+            Assert.NotNull(Get<ICustomerDemandService>().DemandOrderEnd(new DemandOrderEndModel { OrderID = order }));
+            return (publisher, singer, order);
+        }
+
+        [Fact]
+        public void AVisitorOpensADemandFromTheListWhichShowsTheSexItAsksFor()
+        {
+            Users.NewUser();
+            var demand = Publish(sex: Sex.不限);
+            Users.LogOut();
+            var demands = Get<ICustomerDemandService>();
+            Assert.False(demands.IsUserPublishDemand(new DatingDemandDetailsRequestModel { demandId = demand }));
+            var rows = demands.GetDemandTableList(new DemandSercheRequestTableModel { Longitude = 116.39, Latitude = 39.90, DatingType = DatingType.付费约, Sex = Sex.不限 });
+            Assert.Equal(Sex.不限, rows.Result.Single(d => d.Id == demand).Sex);
+        }
+
+        [Fact]
+        public void EachSingerIsChargedThePerPersonPriceAndOnlyThePublisherCountsTheOrder()
+        {
+            var (_, singer, _, chosen) = Deal(num: 2, price: 600);
+            Assert.Contains("total_fee=\"600.00\"", chosen.OrderInfo);
+            Assert.Equal(1, Get<IMainPageService>().GetMainPageInfo().OrderCount);
+            Users.As(singer);
+            Assert.Equal(0, Get<IMainPageService>().GetMainPageInfo().OrderCount);
+        }
+
+        [Fact]
+        public void TheRatingPageOpensAfterTheEndAndRefusesAnEmptyRating()
+        {
+            var (_, _, order) = Ended();
+            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.AssessPage(order)));
+            Assert.Contains("准时", app.Do("tap 准时"));
+            Assert.Contains("请评价", app.Do("tap 提交评价"));
+            app.Do("answer 好的");
+            app.Do("back");
         }
 
         [Fact]

@@ -55,6 +55,18 @@ namespace DalvaTo.Tests
         }
 
         [Fact]
+        public void EachUserSeesTheirOwnSingerStatus()
+        {
+            Users.NewUser();
+            var singers = Get<ICustomerApplyRecommendedService>();
+            Assert.True(singers.UserApplyRecommended(new CustomerApplyRecommendedModel()));
+            // The pages ask with the constant 1.
+            Assert.Equal(CustomerRecommendStatus.平台推荐用户, singers.GetStutaUser(1).RecommendStatus);
+            Users.NewUser();
+            Assert.Equal(CustomerRecommendStatus.普通用户, singers.GetStutaUser(1).RecommendStatus);
+        }
+
+        [Fact]
         public void TheAreaCacheFilledAtTheStartGivesProvincesAndTheirCities()
         {
             var users = Get<IUserInfoService>();
