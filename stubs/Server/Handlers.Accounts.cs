@@ -56,10 +56,19 @@ namespace DalvaTo.Server
                 }
             };
             _store.Users.Add(user);
+            call.User = user;
+            user.Profile.QRCodePath = InvitationCode(call);
             var token = _store.NewToken(user);
             user.Profile.Token = token;
             call.ReplyToken = token;
             return new CustomerRegReturnModel { Token = token, PhoneNO = req.PhoneNO };
+        }
+
+        /// <summary>The user's invitation for the side menu: a PNG QR code of a registration link carrying the user's id, kept as uploads are.</summary>
+        private string InvitationCode(Call call)
+        {
+            var png = QRCoder.PngByteQRCodeHelper.GetQRCode(call.BaseUrl + "/register?inviter=" + call.User.Id, QRCoder.QRCodeGenerator.ECCLevel.Q, 10);
+            return Keep(call, png, "qrcode.png", FileType.图片).HttpPath;
         }
 
         [Api(ApiFunctionType.用户登录, Anonymous = true)]

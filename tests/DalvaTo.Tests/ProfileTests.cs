@@ -55,6 +55,25 @@ namespace DalvaTo.Tests
         }
 
         [Fact]
+        public void TheSideMenusQrCodeIsSavedUnderTheExternalFolder()
+        {
+            var phone = Users.NewPhone();
+            var url = Store.UserByToken(Users.NewUser(phone)).Profile.QRCodePath;
+            // Logging in on the login page refreshes the side menu when the page closes.
+            if (app.Screen.Settle().Contains("[side menu]")) app.Do("menu");
+            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.Login()));
+            app.Do("type phone " + phone);
+            app.Do("type password pw123456");
+            app.Do("tap loginbtn");
+            Assert.Contains("[image " + url + "]", app.DoUntil("menu", url));
+            Assert.Contains("邀请朋友", app.Do("tap QRCodePath"));
+            var saved = System.Text.RegularExpressions.Regex.Match(app.Do("answer 保存二维码"), @"二维码保存路径(\S+\.png)").Groups[1].Value;
+            using (var http = new HttpClient())
+                Assert.Equal(http.GetByteArrayAsync(url).Result, System.IO.File.ReadAllBytes(saved));
+            app.Do("menu");
+        }
+
+        [Fact]
         public void EachUserSeesTheirOwnSingerStatus()
         {
             Users.NewUser();
