@@ -1,6 +1,5 @@
 using System.Linq;
 using Android.StandIn;
-using Com.Baidu.Android.Pushservice;
 using DalvaTo.XamarinForm;
 using DalvaTo.XamarinForm.Views;
 using Xunit;
@@ -21,11 +20,11 @@ namespace DalvaTo.Tests
             Users.NewUser();
             var stack = XamarinForm.App.mainPage.Navigation.NavigationStack;
             // No custom content: the receiver's default (a new video) opens nothing.
-            Assert.True(PushManager.ClickNotification("约唱吧", "新视频", null));
-            app.Screen.Settle();
+            app.Do("push {\"title\":\"约唱吧\",\"description\":\"新视频\"}");
+            app.Do("notification 新视频");
             Assert.IsType<MainPage>(stack.Last());
-            Assert.True(PushManager.ClickNotification("约唱吧", "新消息", "{\"ApiType\":605,\"DataId\":0}"));
-            app.Screen.Settle();
+            app.Do("push {\"title\":\"约唱吧\",\"description\":\"新消息\",\"custom_content\":{\"ApiType\":605,\"DataId\":0}}");
+            app.Do("notification 约唱吧 新消息");
             Assert.IsType<ChatFrendList>(stack.Last());
             app.Screen.Do("back");
         }

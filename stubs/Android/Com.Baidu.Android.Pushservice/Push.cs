@@ -1,7 +1,8 @@
 // Stand-in for the Baidu push SDK. StartWork binds this device: it makes the app id (from the API
 // key), a user id, a channel id and a request id, and tells the app's receiver through OnBind. The
 // receiver is the app's PushMessageReceiver marked [BroadcastReceiver], as the manifest declares
-// it. Messages from the push server reach the receiver through Deliver* (the screen's "push").
+// it. Messages from the push server reach the receiver through Deliver* (the screen's "push"); the
+// notifications shown stay in the status bar until the user taps one (the screen's "notification").
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,6 +35,7 @@ namespace Com.Baidu.Android.Pushservice
     {
         static Context appContext;
         static Type receiver;
+        static readonly List<string[]> notifications = new List<string[]>();
 
         public static string AppId { get; private set; }
         public static string UserId { get; private set; }
@@ -62,12 +64,22 @@ namespace Com.Baidu.Android.Pushservice
         public static bool DeliverNotification(string title, string description, string customContentString)
         {
             DeviceScreen.Add("notification: " + title + " " + description);
+            lock (notifications) notifications.Add(new[] { title, description, customContentString });
             return Receive(r => r.OnNotificationArrived(appContext, title, description, customContentString));
         }
 
-        /// <summary>The user taps a notification.</summary>
-        public static bool ClickNotification(string title, string description, string customContentString)
-            => Receive(r => r.OnNotificationClicked(appContext, title, description, customContentString));
+        /// <summary>The user taps the newest notification shown with this title, text or both; it leaves the status bar. False when none is shown.</summary>
+        public static bool ClickNotification(string text)
+        {
+            string[] shown;
+            lock (notifications)
+            {
+                shown = notifications.LastOrDefault(n => n[0] == text || n[1] == text || n[0] + " " + n[1] == text);
+                if (shown == null) return false;
+                notifications.Remove(shown);
+            }
+            return Receive(r => r.OnNotificationClicked(appContext, shown[0], shown[1], shown[2]));
+        }
 
         /// <summary>Each broadcast gets a new receiver, run on the main thread, as Android does.</summary>
         static bool Receive(Action<PushMessageReceiver> call)

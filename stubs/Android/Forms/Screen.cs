@@ -1,5 +1,5 @@
 // Stand-in for Android's renderer and touch: the screen shows the app's current page as text lines
-// and takes the user's commands (tap, type, pick, back, menu, answer, push, quit). Like the
+// and takes the user's commands (tap, type, pick, back, menu, answer, push, notification, quit). Like the
 // renderer it makes the pages it shows platform-enabled and tells them when they appear and
 // disappear; alerts and action sheets come to it through MessagingCenter, as to the renderer.
 using System;
@@ -142,8 +142,10 @@ namespace Xamarin.Forms.Platform.Android
                     return Answer(rest) ? null : "no open alert with " + rest;
                 case "push":
                     return Push(rest) ? null : "push service not started";
+                case "notification":
+                    return Com.Baidu.Android.Pushservice.PushManager.ClickNotification(rest) ? null : "no notification " + rest;
                 default:
-                    return "commands: tap <text or name>, type <field> <text>, pick <row>, back, menu, answer <button>, push <json>, quit";
+                    return "commands: tap <text or name>, type <field> <text>, pick <row>, back, menu, answer <button>, push <json>, notification <title or text>, quit";
             }
         }
 
