@@ -124,9 +124,12 @@ namespace Xamarin.Forms.Platform.Android
                     field.Type(rest.Substring(name.Length).Trim());
                     return null;
                 case "pick":
-                    var pick = Find(rest, i => i.Pick != null);
-                    if (pick == null && int.TryParse(rest, out var index))
-                        pick = items.Where(i => i.Pick != null && i.Key.StartsWith("row ")).ElementAtOrDefault(index);
+                    // a row or item whose text is exactly this, then a row by its index, then as a tap finds it
+                    var picks = items.Where(i => i.Pick != null).ToList();
+                    var pick = picks.FirstOrDefault(i => i.Key == rest || i.Text.Trim() == rest || i.Text == i.Key + ": " + rest);
+                    if (pick == null && rest.All(char.IsDigit) && int.TryParse(rest, out var index))
+                        pick = picks.Where(i => i.Key.StartsWith("row ")).ElementAtOrDefault(index);
+                    pick = pick ?? Find(rest, i => i.Pick != null);
                     if (pick == null) return "no " + rest + " to pick";
                     pick.Pick();
                     return null;
