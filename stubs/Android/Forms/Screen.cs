@@ -420,12 +420,14 @@ namespace Xamarin.Forms.Platform.Android
             return true;
         }
 
-        /// <summary>The map's pins (Xamarin.Forms.BaiduMaps): one line each; a tap is the pin's click.</summary>
+        /// <summary>The map (Xamarin.Forms.BaiduMaps): its center and zoom, then its pins, one line each; a tap is the pin's click.</summary>
         bool Pins(Element element, string indent, StringBuilder text)
         {
             var property = element.GetType().GetProperty("Pins");
             if (property == null || !(property.GetValue(element) is IEnumerable pins)) return false;
-            text.Append(indent).Append("[map]\n");
+            object Read(object owner, string name) => owner?.GetType().GetProperty(name)?.GetValue(owner);
+            var center = Read(element, "Center");
+            text.Append(indent).Append(FormattableString.Invariant($"[map] center {Read(center, "Latitude")},{Read(center, "Longitude")} zoom {Read(element, "ZoomLevel")}\n"));
             // the map's renderer: once on screen, the map loads (after this pass) and says so
             if (loadedMaps.Add(element))
                 MainThread.Post(() => element.GetType().GetMethod("SendLoaded", Type.EmptyTypes)?.Invoke(element, null));
