@@ -2,6 +2,7 @@
 // MainLauncher (SplashScreen) and calls its OnCreate, which starts MainActivity, LoadApplication(new App())
 // and App.OnStart; then each line typed is a touch on the screen, which answers the page as text.
 using System;
+using System.Globalization;
 using System.Text;
 using Android.StandIn;
 using Xamarin.Forms.Platform.Android;
@@ -10,9 +11,10 @@ namespace Phone
 {
     public static class Program
     {
-        /// <summary>Launches the app as Android's launcher does; the screen, once the app has put its page on it.</summary>
+        /// <summary>Launches the app as Android's launcher does, on a phone set to Chinese (zh-CN); the screen, once the app has put its page on it.</summary>
         public static Screen Start()
         {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("zh-CN");
             DeviceScreen.Launch(typeof(DalvaTo.XamarinForm.Droid.SplashScreen).Assembly);
             return Screen.Current;
         }
