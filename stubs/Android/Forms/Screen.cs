@@ -1,5 +1,5 @@
 // Stand-in for Android's renderer and touch: the screen shows the app's current page as text lines
-// and takes the user's commands (tap, type, pick, back, menu, answer, push, quit). Like the
+// and takes the user's commands (tap, type, pick, back, menu, answer, push, notification, quit). Like the
 // renderer it makes the pages it shows platform-enabled and tells them when they appear and
 // disappear; alerts and action sheets come to it through MessagingCenter, as to the renderer.
 using System;
@@ -124,9 +124,12 @@ namespace Xamarin.Forms.Platform.Android
                     field.Type(rest.Substring(name.Length).Trim());
                     return null;
                 case "pick":
-                    var pick = Find(rest, i => i.Pick != null);
-                    if (pick == null && int.TryParse(rest, out var index))
-                        pick = items.Where(i => i.Pick != null && i.Key.StartsWith("row ")).ElementAtOrDefault(index);
+                    // a row or item whose text is exactly this, then a row by its index, then as a tap finds it
+                    var picks = items.Where(i => i.Pick != null).ToList();
+                    var pick = picks.FirstOrDefault(i => i.Key == rest || i.Text.Trim() == rest || i.Text == i.Key + ": " + rest);
+                    if (pick == null && rest.All(char.IsDigit) && int.TryParse(rest, out var index))
+                        pick = picks.Where(i => i.Key.StartsWith("row ")).ElementAtOrDefault(index);
+                    pick = pick ?? Find(rest, i => i.Pick != null);
                     if (pick == null) return "no " + rest + " to pick";
                     pick.Pick();
                     return null;
@@ -142,8 +145,10 @@ namespace Xamarin.Forms.Platform.Android
                     return Answer(rest) ? null : "no open alert with " + rest;
                 case "push":
                     return Push(rest) ? null : "push service not started";
+                case "notification":
+                    return Com.Baidu.Android.Pushservice.PushManager.ClickNotification(rest) ? null : "no notification " + rest;
                 default:
-                    return "commands: tap <text or name>, type <field> <text>, pick <row>, back, menu, answer <button>, push <json>, quit";
+                    return "commands: tap <text or name>, type <field> <text>, pick <row>, back, menu, answer <button>, push <json>, notification <title or text>, quit";
             }
         }
 
@@ -415,12 +420,14 @@ namespace Xamarin.Forms.Platform.Android
             return true;
         }
 
-        /// <summary>The map's pins (Xamarin.Forms.BaiduMaps): one line each; a tap is the pin's click.</summary>
+        /// <summary>The map (Xamarin.Forms.BaiduMaps): its center and zoom, then its pins, one line each; a tap is the pin's click.</summary>
         bool Pins(Element element, string indent, StringBuilder text)
         {
             var property = element.GetType().GetProperty("Pins");
             if (property == null || !(property.GetValue(element) is IEnumerable pins)) return false;
-            text.Append(indent).Append("[map]\n");
+            object Read(object owner, string name) => owner?.GetType().GetProperty(name)?.GetValue(owner);
+            var center = Read(element, "Center");
+            text.Append(indent).Append(FormattableString.Invariant($"[map] center {Read(center, "Latitude")},{Read(center, "Longitude")} zoom {Read(element, "ZoomLevel")}\n"));
             // the map's renderer: once on screen, the map loads (after this pass) and says so
             if (loadedMaps.Add(element))
                 MainThread.Post(() => element.GetType().GetMethod("SendLoaded", Type.EmptyTypes)?.Invoke(element, null));
