@@ -1,7 +1,8 @@
 // Stand-in for the Xam.Plugin.Media library (Plugin.Media), which no package registry serves here.
 // Only the members the app calls. The device's camera and gallery are a folder named by the setting
-// DALVATO_GALLERY: taking or picking a photo returns the newest image in it (*.jpg, *.jpeg, *.png),
-// taking a video the newest video (*.mp4, *.3gp, *.mov); none there gives null, as a cancelled pick.
+// DALVATO_GALLERY: taking or picking a photo gives the newest image in it (*.jpg, *.jpeg, *.png),
+// taking a video the newest video (*.mp4, *.3gp, *.mov), each copied to a new file in external storage,
+// as the camera records one; none there gives null, as a cancelled pick.
 using System;
 using System.IO;
 using System.Linq;
@@ -37,28 +38,48 @@ namespace Plugin.Media
 
         public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
         {
-            return Task.FromResult(Newest(ImageKinds));
+            return Task.FromResult(Store(Newest(ImageKinds), "Pictures", options.Directory, options.Name));
         }
 
         public Task<MediaFile> PickPhotoAsync(PickMediaOptions options)
         {
-            return Task.FromResult(Newest(ImageKinds));
+            return Task.FromResult(Store(Newest(ImageKinds), "Pictures", null, null));
         }
 
         public Task<MediaFile> TakeVideoAsync(StoreVideoOptions options)
         {
-            return Task.FromResult(Newest(VideoKinds));
+            return Task.FromResult(Store(Newest(VideoKinds), "Movies", options.Directory, options.Name));
         }
 
-        private MediaFile Newest(string[] kinds)
+        private FileInfo Newest(string[] kinds)
         {
             if (!IsCameraAvailable)
                 return null;
-            var file = new DirectoryInfo(Gallery).GetFiles()
+            return new DirectoryInfo(Gallery).GetFiles()
                 .Where(f => kinds.Contains(f.Extension.ToLowerInvariant()))
                 .OrderByDescending(f => f.LastWriteTimeUtc)
                 .FirstOrDefault();
-            return file == null ? null : new MediaFile(file.FullName);
+        }
+
+        /// <summary>
+        /// A new file in external storage (DALVATO_EXTERNAL_DIR: Pictures or Movies, then the options' folder), a copy
+        /// of the chosen one, as the camera records a new file each time; a name already taken gets a number (video_1.mp4).
+        /// </summary>
+        private static MediaFile Store(FileInfo chosen, string kind, string folder, string name)
+        {
+            if (chosen == null)
+                return null;
+            var external = Environment.GetEnvironmentVariable("DALVATO_EXTERNAL_DIR");
+            if (string.IsNullOrEmpty(external))
+                external = Path.Combine(Path.GetTempPath(), "DalvaTo.device", "external");
+            folder = Path.Combine(external, kind, folder ?? "");
+            Directory.CreateDirectory(folder);
+            name = name ?? chosen.Name;
+            var path = Path.Combine(folder, name);
+            for (var i = 1; File.Exists(path); i++)
+                path = Path.Combine(folder, Path.GetFileNameWithoutExtension(name) + "_" + i + Path.GetExtension(name));
+            chosen.CopyTo(path);
+            return new MediaFile(path);
         }
     }
 }
