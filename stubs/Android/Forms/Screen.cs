@@ -23,6 +23,8 @@ namespace Xamarin.Forms.Platform.Android
         List<Page> shown = new List<Page>();
         List<Item> items = new List<Item>();
         readonly HashSet<Element> loadedMaps = new HashSet<Element>();
+        readonly Dictionary<Element, string> preparedVideos = new Dictionary<Element, string>();
+        readonly HashSet<Element> playingVideos = new HashSet<Element>();
 
         /// <summary>A thing on the screen: its text line, and what a touch on it does.</summary>
         class Item
@@ -349,7 +351,7 @@ namespace Xamarin.Forms.Platform.Android
                     Rows(list, indent, text);
                     return;
             }
-            if (Check(element, indent, text) || Pins(element, indent, text)) return;
+            if (Check(element, indent, text) || Pins(element, indent, text) || Flip(element, indent, text) || Video(element, indent, text)) return;
             if (tap != null && element is View tapped)
                 items.Add(new Item { Text = "", Key = "", Element = tapped, Tap = tap });
             foreach (var child in ((IElementController)element).LogicalChildren)
@@ -430,6 +432,45 @@ namespace Xamarin.Forms.Platform.Android
                 var click = pin.GetType().GetMethod("SendClicked", Type.EmptyTypes);
                 Line(text, indent + "  ", new Item { Text = "[pin " + title + "]", Key = title, Element = element, Tap = click == null ? null : (Action)(() => click.Invoke(pin, null)) });
             }
+            return true;
+        }
+
+        /// <summary>The picture flip (AsNum.XFControls): its page shown now; a tap is a swipe to the next page (from the last, to the first).</summary>
+        bool Flip(Element element, string indent, StringBuilder text)
+        {
+            var type = element.GetType();
+            if (type.Name != "Flip" || !(type.GetProperty("Children")?.GetValue(element) is IList pages)) return false;
+            var current = (int)type.GetProperty("Current").GetValue(element);
+            if (pages.Count == 0) return true;
+            Action swipe = () => type.GetMethod("GoTo").Invoke(element, new object[] { (current + 1) % pages.Count });
+            Line(text, indent, new Item { Text = "[flip " + (current + 1) + "/" + pages.Count + "]", Key = "flip", Element = element, Tap = swipe });
+            if (pages[current] is Element page) Walk(page, indent + "  ", text);
+            return true;
+        }
+
+        /// <summary>
+        /// A video view (the app's RoundedVideoView, Rox, Octane): its source and play state; no video is drawn. As the
+        /// video renderer, a view with no play state of its own is prepared once it shows a source (after this pass), then
+        /// plays; its Start and Stop actions are the renderer's.
+        /// </summary>
+        bool Video(Element element, string indent, StringBuilder text)
+        {
+            var type = element.GetType();
+            var property = type.GetProperty("Source");
+            if (!(element is View) || !type.Name.Contains("Video") || property?.PropertyType != typeof(string)) return false;
+            var source = (string)property.GetValue(element);
+            if (string.IsNullOrEmpty(source)) return true;
+            var state = type.GetProperty("IsPlaying");
+            if (state == null && (!preparedVideos.TryGetValue(element, out var was) || was != source))
+            {
+                preparedVideos[element] = source;
+                playingVideos.Add(element);
+                type.GetField("StartAction")?.SetValue(element, (Action)(() => playingVideos.Add(element)));
+                type.GetField("StopAction")?.SetValue(element, (Action)(() => playingVideos.Remove(element)));
+                MainThread.Post(() => type.GetMethod("InvokePreparedAction", Type.EmptyTypes)?.Invoke(element, null));
+            }
+            var playing = state != null ? (bool)state.GetValue(element) : playingVideos.Contains(element);
+            Line(text, indent, new Item { Text = "[video " + source + (playing ? " playing]" : " stopped]"), Key = "video", Element = element });
             return true;
         }
     }
