@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using DalvaTo.XamarinForm.Model;
@@ -39,6 +41,23 @@ namespace DalvaTo.Tests
             Assert.True(upload.UploadStatus);
             using (var http = new HttpClient())
                 Assert.Equal(bytes, http.GetByteArrayAsync(upload.AdjuctModels.HttpPath).Result);
+        }
+
+        [Fact]
+        public void ARecordedVideoOver2MiBIsCompressedUploadedAndShownOnTheProfile()
+        {
+            Users.NewUser();
+            // a 10 s 720p clip of about 3 MB, as the camera records one; ffmpeg (Debian's package) makes it and the app compresses with it
+            var clip = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mp4");
+            Process.Start("ffmpeg", "-v error -f lavfi -i testsrc2=size=1280x720,noise=alls=40:allf=t -t 10 -b:v 2400k -maxrate 2400k -bufsize 1M -pix_fmt yuv420p " + clip).WaitForExit();
+            Assert.True(new FileInfo(clip).Length >= 2097152);
+            var video = Get<IVideoService>();
+            var bytes = video.GetFile(video.VideoCompression(clip));
+            Assert.InRange(bytes.Length, 1, 2097152);
+            var upload = Get<IFileUploadService>().CustomerUploadVideo(new VideoUploadRequestModel { FileBytes = bytes, FileName = "video.mp4" });
+            Assert.True(upload.UploadStatus);
+            var profiles = Get<ICustomerInfoService>();
+            Assert.Equal(upload.AdjuctModels.HttpPath, profiles.ViewCustomerHomePageJson(new CustomerPersonalInfoRequestModel { Uid = profiles.GetUserUID().UID }).VideoHttp);
         }
 
         [Fact]
