@@ -99,6 +99,33 @@ namespace DalvaTo.Tests
         }
 
         [Fact]
+        public void AForgottenPasswordIsResetBySmsCodeAndThenChanged()
+        {
+            var phone = Users.NewPhone();
+            Users.NewUser(phone);
+            Users.LogOut();
+            var users = DependencyService.Get<IUserInfoService>();
+            app.Open(() => new DalvaTo.XamarinForm.Views.RetrievePassword(), "获取验证码");
+            app.Do("type 手机号码 " + phone);
+            app.Do("tap 获取验证码");
+            app.Do("type 验证码 " + app.SmsCode(phone));
+            app.Do("type 新密码（6-32位） reset123");
+            app.Do("type 确认密码 reset123");
+            Assert.Contains("操作成功", app.Do("tap 确定"));
+            app.Do("answer 确定");
+            Users.As(users.UserLogin(new ClientUserInfo { Phone = phone, Pwd = "reset123" }).Token);
+
+            app.Open(() => new DalvaTo.XamarinForm.Views.UpdatePassword(), "原密码");
+            app.Do("type 原密码 reset123");
+            app.Do("type 新密码（6-32位） change123");
+            app.Do("type 确认密码 change123");
+            Assert.Contains("密码修改成功", app.Do("tap 确定"));
+            app.Do("answer 确定");
+            Assert.False(users.UserLogin(new ClientUserInfo { Phone = phone, Pwd = "reset123" }).Status);
+            Assert.True(users.UserLogin(new ClientUserInfo { Phone = phone, Pwd = "change123" }).Status);
+        }
+
+        [Fact]
         public void RegisteringWithAWrongSmsCodeIsRefused()
         {
             var phone = Users.NewPhone();

@@ -18,6 +18,7 @@ namespace DalvaTo.Tests
         public void Dispose() => Users.LogOut();
 
         static T Get<T>() where T : class => DependencyService.Get<T>();
+        DalvaTo.Server.Store Store => (DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store));
 
         /// <summary>One user publishes, another finds and responds, the publisher sees the response and chooses.</summary>
         static (string publisher, string singer, int demand, MyDatingDemandDetailsUserModel chosen) Deal(int num = 1, decimal price = 300)
@@ -37,21 +38,16 @@ namespace DalvaTo.Tests
             return Get<ICustomerDemandService>().DemandCreate(new CustomerDatingDemanCreatRequestdModel
             {
                 num = num, datingTime = DateTime.Now.AddDays(2), datingAddress = "KTV", datingType = DatingType.付费约, totalPrice = price,
-                Longitude = 116.40m, Latitude = 39.91m, duration = 3, sysAreaID = 1, sex = sex
+                Longitude = 116.40m, Latitude = 39.91m, duration = 3, sysAreaID = 1, sex = sex, Condition = new CustomerDatingDemandconditionModel()
             }).Id;
         }
 
-        /// <summary>A deal the singer started and the publisher ended; the test's own call marks the order paid.</summary>
-        (string publisher, string singer, int order) Ended()
+        /// <summary>The order of a deal, marked paid by the test's own call (the pay stand-in answers unpaid).</summary>
+        int Paid(int demand)
         {
-            var (publisher, singer, demand, _) = Deal();
             var order = Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = demand }).ID;
-            ((DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store))).Orders.Single(o => o.Id == order).PayStatus = OrderPayStatus.已支付;
-            Users.As(singer);
-            Get<ICustomerDemandService>().ServantOrderEnd(new ServantOrderEndModel { orderID = order });
-            Users.As(publisher);
-            Assert.NotNull(Get<ICustomerDemandService>().DemandOrderEnd(new DemandOrderEndModel { OrderID = order }));
-            return (publisher, singer, order);
+            Store.Orders.Single(o => o.Id == order).PayStatus = OrderPayStatus.已支付;
+            return order;
         }
 
         [Fact]
@@ -77,13 +73,46 @@ namespace DalvaTo.Tests
         }
 
         [Fact]
-        public void TheRatingPageOpensAfterTheEndAndRefusesAnEmptyRating()
+        public void TheSingerStartsThePublisherEndsAndRatesTheOrder()
         {
-            var (_, _, order) = Ended();
-            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.AssessPage(order)));
-            Assert.Contains("准时", app.Do("tap 准时"));
+            var (publisher, singer, demand, _) = Deal();
+            var order = Paid(demand);
+            app.LogIn(Store.UserByToken(singer).Phone);
+            app.DoUntil("tap 约会开始", "确定开始");
+            app.Do("answer 确定");
+            Assert.Equal(OrderRecordStatu.约会开始, Store.Orders.Single(o => o.Id == order).RecordStatus);
+
+            Users.As(publisher);
+            app.Open(() => new DalvaTo.XamarinForm.Views.MyOrders(demand, OrderCenterOrderType.需求订单), "确认付款");
+            app.Do("tap 确认付款");
+            Assert.Contains("成功结束", app.Do("answer 确定"));
+            // the rating page follows
+            Assert.Contains("准时", app.Do("answer 确定"));
             Assert.Contains("请评价", app.Do("tap 提交评价"));
             app.Do("answer 好的");
+            app.Do("tap heartoff.png");
+            app.Do("tap 准时");
+            Assert.Contains("已评价", app.Do("tap 提交评价"));
+            app.Do("answer 好的");
+            app.Do("back");
+            Assert.Equal(OrderStatus.完结, Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = order }).Status);
+            Users.As(singer);
+            Assert.Equal(OrderStatus.完结, Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = order }).Status);
+            Assert.Contains("准时", Get<ICustomerInfoService>().ViewCustomerHomePageJson(new CustomerPersonalInfoRequestModel()).RatingTags);
+        }
+
+        [Fact]
+        public void ARespondentCancelsAResponseFromTheirList()
+        {
+            Users.NewUser();
+            var demand = Publish();
+            Users.NewUser();
+            var response = Get<IDemandResponseService>().ResponseDatingDemand(new DemandResponseRequestModel { demandId = demand }).ResponsId;
+            app.Open(() => new DalvaTo.XamarinForm.Views.ResponseList(), "约会地点:KTV");
+            app.Do("tap 取消");
+            Assert.Contains("取消成功", app.Do("answer 确定"));
+            Assert.DoesNotContain("约会地点:KTV", app.Do("answer 确定"));
+            Assert.True(Store.Responses.Single(r => r.Id == response).Deleted);
             app.Do("back");
         }
 
@@ -114,14 +143,15 @@ namespace DalvaTo.Tests
         }
 
         [Fact]
-        public void ARefundEndsTheOrder()
+        public void APaidOrderIsRefundedAsTheChargeBackPageDoes()
         {
-            var (_, singer, demand, _) = Deal();
+            var (_, _, demand, _) = Deal();
+            var order = Paid(demand);
             var orders = Get<IOrderCenterService>();
-            var order = orders.OrderInfo(new ServantOrderEndModel { orderID = demand });
-            Assert.Equal(OrderStatus.执行中, order.Status);
-            Assert.True(orders.ChargeBack(new ChargeBackRequestModel { OrderId = order.ID }).Status);
-            Assert.Equal(OrderStatus.失效, orders.OrderInfo(new ServantOrderEndModel { orderID = order.ID }).Status);
+            var refund = orders.ChargeBackOrder(new ChargeBackOrderRequestModel { ChargeBackType = ChargeBackType.AutoChargeBack, OrderId = order, IsApply = false, Description = "" });
+            Assert.True(refund.Statu, refund.Msg);
+            Assert.Equal(OrderStatus.失效, orders.OrderInfo(new ServantOrderEndModel { orderID = order }).Status);
+            Assert.Contains(Get<IShowAccountMsgService>().ShowAccountBalance().Balance.ToString("0.00"), refund.Msg);
         }
 
         [Fact]

@@ -52,6 +52,25 @@ namespace DalvaTo.Tests
             return text;
         }
 
+        /// <summary>Opens a page as the app's pages push one, then looks again (up to 10 s) until the screen shows the text.</summary>
+        public string Open(Func<Xamarin.Forms.Page> page, string expected)
+        {
+            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(page()));
+            var text = Screen.Settle();
+            for (var i = 0; i < 25 && !text.Contains(expected); i++) { System.Threading.Thread.Sleep(400); text = Screen.Settle(); }
+            Assert.True(text.Contains(expected), text);
+            return text;
+        }
+
+        /// <summary>Logs in on the login page, as a user does: the main page and the side menu load again when it closes.</summary>
+        public void LogIn(string phone, string password = "pw123456")
+        {
+            Open(() => new DalvaTo.XamarinForm.Views.Login(), "loginbutton.png");
+            Do("type phone " + phone);
+            Do("type password " + password);
+            Do("tap loginbtn");
+        }
+
         // The app's chat connection stays open: stop without waiting for it (else 30 s).
         public void Dispose() => Server.StopAsync(new System.Threading.CancellationToken(true)).Wait();
     }

@@ -78,12 +78,8 @@ namespace DalvaTo.Tests
         {
             var phone = Users.NewPhone();
             var url = Store.UserByToken(Users.NewUser(phone)).Profile.QRCodePath;
-            // Logging in on the login page refreshes the side menu when the page closes.
             if (app.Screen.Settle().Contains("[side menu]")) app.Do("menu");
-            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.Login()));
-            app.Do("type phone " + phone);
-            app.Do("type password pw123456");
-            app.Do("tap loginbtn");
+            app.LogIn(phone);
             Assert.Contains("[image " + url + "]", app.DoUntil("menu", url));
             Assert.Contains("邀请朋友", app.Do("tap QRCodePath"));
             var saved = System.Text.RegularExpressions.Regex.Match(app.Do("answer 保存二维码"), @"二维码保存路径(\S+\.png)").Groups[1].Value;
@@ -102,6 +98,38 @@ namespace DalvaTo.Tests
             Assert.Equal(CustomerRecommendStatus.平台推荐用户, singers.GetStutaUser(1).RecommendStatus);
             Users.NewUser();
             Assert.Equal(CustomerRecommendStatus.普通用户, singers.GetStutaUser(1).RecommendStatus);
+        }
+
+        [Fact]
+        public void TheSeededAgentSeesTheirMerchants()
+        {
+            Users.NewUser("13900000000");
+            Assert.Contains("星光KTV", app.Open(() => new DalvaTo.XamarinForm.Views.AgentBusinessInfoListPage(), "星光KTV"));
+            app.Do("back");
+        }
+
+        [Fact]
+        public void FeedbackIsTakenAnEmptyOneRefusedAndTheUpdateCheckComparesTheServedVersion()
+        {
+            Users.NewUser();
+            app.Open(() => new DalvaTo.XamarinForm.Views.IdeaInfoPage(), "提交");
+            Assert.Contains("提交失败", app.Do("tap 提交"));
+            app.Do("answer 确定");
+            app.Do("type LxrEntry 王");
+            app.Do("type phonenum 13900001111");
+            app.Do("type InfoEntry 想要更多KTV");
+            Assert.Contains("提交成功", app.Do("tap 提交"));
+            app.Do("answer 确定");
+            Assert.Contains(Store.Ideas, i => i.Info == "想要更多KTV");
+
+            app.Open(() => new DalvaTo.XamarinForm.Views.AppSetting(), "检查更新");
+            Assert.Contains("当前版本已是最新", app.Do("tap 检查更新"));
+            app.Do("answer 确定");
+            Store.Version.VersionNum = 2;
+            try { Assert.Contains("约唱吧更新", app.Do("tap 检查更新")); }
+            finally { Store.Version.VersionNum = 1; }
+            app.Do("back");
+            app.Do("back");
         }
 
         [Fact]
