@@ -1,6 +1,6 @@
 #!/bin/bash
 # The start: the server stand-in on 127.0.0.1, then the phone with the settings pointed at it.
-# Type commands (tap, type, pick, back, menu, answer, push, notification, quit); the server's lines (e.g. the SMS code) show here too.
+# Type commands (tap, type, pick, back, menu, answer, push, notification, pan, quit); the server's lines (e.g. the SMS code) show here too.
 cd "$(dirname "$0")/../.." || exit 1
 port=${DALVATO_PORT:-5000}
 device=${DALVATO_DEVICE_DIR:-$(mktemp -d)/files}

@@ -1,5 +1,5 @@
 // Stand-in for Android's renderer and touch: the screen shows the app's current page as text lines
-// and takes the user's commands (tap, type, pick, back, menu, answer, push, notification, quit). Like the
+// and takes the user's commands (tap, type, pick, back, menu, answer, push, notification, pan, quit). Like the
 // renderer it makes the pages it shows platform-enabled and tells them when they appear and
 // disappear; alerts and action sheets come to it through MessagingCenter, as to the renderer.
 using System;
@@ -23,6 +23,7 @@ namespace Xamarin.Forms.Platform.Android
         List<Page> shown = new List<Page>();
         List<Item> items = new List<Item>();
         readonly HashSet<Element> loadedMaps = new HashSet<Element>();
+        Element shownMap;
         readonly Dictionary<Element, string> preparedVideos = new Dictionary<Element, string>();
         readonly HashSet<Element> playingVideos = new HashSet<Element>();
 
@@ -147,10 +148,17 @@ namespace Xamarin.Forms.Platform.Android
                     return Answer(rest) ? null : "no open alert with " + rest;
                 case "push":
                     return Push(rest) ? null : "push service not started";
+                case "pan":
+                    // a drag on the map: it centres on the point given
+                    var at = rest.Split(',').Select(p => double.TryParse(p, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : double.NaN).ToArray();
+                    var center = shownMap?.GetType().GetProperty("Center");
+                    if (center == null || at.Length != 2 || at.Any(double.IsNaN)) return "no map to pan to " + rest;
+                    center.SetValue(shownMap, Activator.CreateInstance(center.PropertyType, at[0], at[1]));
+                    return null;
                 case "notification":
                     return Com.Baidu.Android.Pushservice.PushManager.ClickNotification(rest) ? null : "no notification " + rest;
                 default:
-                    return "commands: tap <text or name>, type <field> <text>, pick <row>, back, menu, answer <button>, push <json>, notification <title or text>, quit";
+                    return "commands: tap <text or name>, type <field> <text>, pick <row>, back, menu, answer <button>, push <json>, notification <title or text>, pan <lat>,<lon>, quit";
             }
         }
 
@@ -427,6 +435,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             var property = element.GetType().GetProperty("Pins");
             if (property == null || !(property.GetValue(element) is IEnumerable pins)) return false;
+            shownMap = element;
             object Read(object owner, string name) => owner?.GetType().GetProperty(name)?.GetValue(owner);
             var center = Read(element, "Center");
             text.Append(indent).Append(FormattableString.Invariant($"[map] center {Read(center, "Latitude")},{Read(center, "Longitude")} zoom {Read(element, "ZoomLevel")}\n"));
