@@ -19,7 +19,6 @@ namespace DalvaTo.Tests
         readonly PhoneFixture app;
         public AccountTests(PhoneFixture app) { this.app = app; }
         public void Dispose() => Users.LogOut();
-        DalvaTo.Server.Store Store => (DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store));
 
         [Fact]
         public void RegisterThenLogInKeepsTheTokenInTheLocalStore()
@@ -30,7 +29,7 @@ namespace DalvaTo.Tests
             var login = users.UserLogin(new ClientUserInfo { Phone = phone, Pwd = "pw123456" });
             Assert.True(login.Status, login.Message);
             Assert.Equal(login.Token, DependencyService.Get<IlocalService>().GetLocalUser().Token);
-            Assert.Equal(phone, Store.UserByToken(login.Token).Phone);
+            Assert.Equal(phone, app.Store.UserByToken(login.Token).Phone);
         }
 
         [Fact]
@@ -38,10 +37,7 @@ namespace DalvaTo.Tests
         {
             var phone = Users.NewPhone();
             Users.NewUser(phone);
-            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.Login()));
-            app.Screen.Do("type phone " + phone);
-            app.Screen.Do("type password wrong-password");
-            Assert.Contains("密码错误", app.Screen.Do("tap loginbtn"));
+            Assert.Contains("密码错误", app.LogIn(phone, "wrong-password"));
             app.Screen.Do("answer 确定");
             app.Screen.Do("back");
         }
@@ -69,7 +65,7 @@ namespace DalvaTo.Tests
                 proxy.Invoke("ReceiveClientData", "{\"UserToken\":\"" + other + "\"}", "DalvaTo.Chat.Common.RequestLoginData").Wait();
 
                 var me = Users.NewUser();
-                ChatHelper.SendWhisperMessage(me, Store.UserByToken(other).Id, 0, ChatContentType.文字, "你好", null, null);
+                ChatHelper.SendWhisperMessage(me, app.Store.UserByToken(other).Id, 0, ChatContentType.文字, "你好", null, null);
                 Assert.True(received.TryTake(out var message, TimeSpan.FromSeconds(10)));
                 Assert.Contains("你好", message);
                 hub.Stop(TimeSpan.FromSeconds(1));
@@ -88,10 +84,10 @@ namespace DalvaTo.Tests
                 var proxy = hub.CreateHubProxy("ChatServerHub");
                 hub.Start().Wait();
                 proxy.Invoke("ReceiveClientData", "{\"UserToken\":\"" + other + "\"}", "DalvaTo.Chat.Common.RequestLoginData").Wait();
-                proxy.Invoke("ReceiveClientData", "{\"SendUserToken\":\"" + other + "\",\"ReceiveUserId\":" + Store.UserByToken(me).Id + ",\"ContentType\":" + (int)ChatContentType.文字 + ",\"Message\":\"在吗\"}",
+                proxy.Invoke("ReceiveClientData", "{\"SendUserToken\":\"" + other + "\",\"ReceiveUserId\":" + app.Store.UserByToken(me).Id + ",\"ContentType\":" + (int)ChatContentType.文字 + ",\"Message\":\"在吗\"}",
                     "DalvaTo.Chat.Common.RequestChatData").Wait();
                 var history = new ChatMessageHelper();
-                var otherId = Store.UserByToken(other).Id;
+                var otherId = app.Store.UserByToken(other).Id;
                 for (var i = 0; i < 25 && !history.GetMessageHistoryByFrend(me, otherId, 0).Any(); i++) Thread.Sleep(400);
                 Assert.Equal("在吗", history.GetMessageHistoryByFrend(me, otherId, 0).Single().MessageContent);
                 hub.Stop(TimeSpan.FromSeconds(1));
@@ -129,7 +125,7 @@ namespace DalvaTo.Tests
         public void RegisteringWithAWrongSmsCodeIsRefused()
         {
             var phone = Users.NewPhone();
-            Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(new DalvaTo.XamarinForm.Views.Register()));
+            app.Open(() => new DalvaTo.XamarinForm.Views.Register(), "获取验证码");
             app.Do("type 手机号码 " + phone);
             app.Do("tap 获取验证码");
             app.Do("type 验证码 " + (app.SmsCode(phone) == "123456" ? "654321" : "123456"));
@@ -138,7 +134,7 @@ namespace DalvaTo.Tests
             Assert.Contains("验证码输入错误", app.Do("tap registeredbutton_red.png"));
             app.Do("answer 确定");
             app.Do("back");
-            Assert.Null(Store.UserByPhone(phone));
+            Assert.Null(app.Store.UserByPhone(phone));
         }
     }
 }

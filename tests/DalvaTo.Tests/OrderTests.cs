@@ -18,7 +18,6 @@ namespace DalvaTo.Tests
         public void Dispose() => Users.LogOut();
 
         static T Get<T>() where T : class => DependencyService.Get<T>();
-        DalvaTo.Server.Store Store => (DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store));
 
         /// <summary>One user publishes, another finds and responds, the publisher sees the response and chooses.</summary>
         static (string publisher, string singer, int demand, MyDatingDemandDetailsUserModel chosen) Deal(int num = 1, decimal price = 300)
@@ -46,7 +45,7 @@ namespace DalvaTo.Tests
         int Paid(int demand)
         {
             var order = Get<IOrderCenterService>().OrderInfo(new ServantOrderEndModel { orderID = demand }).ID;
-            Store.Orders.Single(o => o.Id == order).PayStatus = OrderPayStatus.已支付;
+            app.Store.Orders.Single(o => o.Id == order).PayStatus = OrderPayStatus.已支付;
             return order;
         }
 
@@ -77,10 +76,10 @@ namespace DalvaTo.Tests
         {
             var (publisher, singer, demand, _) = Deal();
             var order = Paid(demand);
-            app.LogIn(Store.UserByToken(singer).Phone);
+            app.LogIn(app.Store.UserByToken(singer).Phone);
             app.DoUntil("tap 约会开始", "确定开始");
             app.Do("answer 确定");
-            Assert.Equal(OrderRecordStatu.约会开始, Store.Orders.Single(o => o.Id == order).RecordStatus);
+            Assert.Equal(OrderRecordStatu.约会开始, app.Store.Orders.Single(o => o.Id == order).RecordStatus);
 
             Users.As(publisher);
             app.Open(() => new DalvaTo.XamarinForm.Views.MyOrders(demand, OrderCenterOrderType.需求订单), "确认付款");
@@ -112,7 +111,7 @@ namespace DalvaTo.Tests
             app.Do("tap 取消");
             Assert.Contains("取消成功", app.Do("answer 确定"));
             Assert.DoesNotContain("约会地点:KTV", app.Do("answer 确定"));
-            Assert.True(Store.Responses.Single(r => r.Id == response).Deleted);
+            Assert.True(app.Store.Responses.Single(r => r.Id == response).Deleted);
             app.Do("back");
         }
 

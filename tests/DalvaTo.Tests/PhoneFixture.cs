@@ -33,8 +33,11 @@ namespace DalvaTo.Tests
             Started = Screen.Settle();
         }
 
+        /// <summary>The server stand-in's store.</summary>
+        public DalvaTo.Server.Store Store => Server.Services.GetRequiredService<DalvaTo.Server.Store>();
+
         /// <summary>The SMS code the server sent to this phone (no phone receives SMS here).</summary>
-        public string SmsCode(string phone) => Server.Services.GetRequiredService<DalvaTo.Server.Store>().SmsCodes[phone];
+        public string SmsCode(string phone) => Store.SmsCodes[phone];
 
         /// <summary>Runs a command on the screen; fails on a command the screen could not do.</summary>
         public string Do(string command)
@@ -47,7 +50,12 @@ namespace DalvaTo.Tests
         /// <summary>Runs a command, then looks again (up to 10 s) until the screen shows the text: work the page started may still run.</summary>
         public string DoUntil(string command, string expected)
         {
-            var text = Do(command);
+            return Until(Do(command), expected);
+        }
+
+        /// <summary>Looks again (up to 10 s) until the screen shows the text.</summary>
+        string Until(string text, string expected)
+        {
             for (var i = 0; i < 25 && !text.Contains(expected); i++) { System.Threading.Thread.Sleep(400); text = Screen.Settle(); }
             return text;
         }
@@ -56,19 +64,18 @@ namespace DalvaTo.Tests
         public string Open(Func<Xamarin.Forms.Page> page, string expected)
         {
             Android.StandIn.MainThread.Send(() => XamarinForm.App.mainPage.Navigation.PushAsync(page()));
-            var text = Screen.Settle();
-            for (var i = 0; i < 25 && !text.Contains(expected); i++) { System.Threading.Thread.Sleep(400); text = Screen.Settle(); }
+            var text = Until(Screen.Settle(), expected);
             Assert.True(text.Contains(expected), text);
             return text;
         }
 
-        /// <summary>Logs in on the login page, as a user does: the main page and the side menu load again when it closes.</summary>
-        public void LogIn(string phone, string password = "pw123456")
+        /// <summary>Logs in on the login page, as a user does: the main page and the side menu load again when it closes. The screen after the tap.</summary>
+        public string LogIn(string phone, string password = "pw123456")
         {
             Open(() => new DalvaTo.XamarinForm.Views.Login(), "loginbutton.png");
             Do("type phone " + phone);
             Do("type password " + password);
-            Do("tap loginbtn");
+            return Do("tap loginbtn");
         }
 
         // The app's chat connection stays open: stop without waiting for it (else 30 s).

@@ -18,7 +18,6 @@ namespace DalvaTo.Tests
         readonly PhoneFixture app;
         public ProfileTests(PhoneFixture app) { this.app = app; }
         public void Dispose() => Users.LogOut();
-        DalvaTo.Server.Store Store => (DalvaTo.Server.Store)app.Server.Services.GetService(typeof(DalvaTo.Server.Store));
 
         static T Get<T>() where T : class => DependencyService.Get<T>();
 
@@ -64,7 +63,7 @@ namespace DalvaTo.Tests
         public void AWithdrawalAboveTheBalanceIsRefusedOneWithinItIsTaken()
         {
             var me = Users.NewUser();
-            Store.UserByToken(me).Balance = 100;
+            app.Store.UserByToken(me).Balance = 100;
             var account = Get<IShowAccountMsgService>();
             var fee = Math.Round(50 * account.ShowAccountBalance().Poundage, 2);
             Assert.False(account.Withdrawal(new WithdrawalRequstModel { money = 101, AmountAccount = "a@b.cn", RealName = "王" }).Success);
@@ -77,7 +76,7 @@ namespace DalvaTo.Tests
         public void TheSideMenusQrCodeIsSavedUnderTheExternalFolder()
         {
             var phone = Users.NewPhone();
-            var url = Store.UserByToken(Users.NewUser(phone)).Profile.QRCodePath;
+            var url = app.Store.UserByToken(Users.NewUser(phone)).Profile.QRCodePath;
             if (app.Screen.Settle().Contains("[side menu]")) app.Do("menu");
             app.LogIn(phone);
             Assert.Contains("[image " + url + "]", app.DoUntil("menu", url));
@@ -120,14 +119,14 @@ namespace DalvaTo.Tests
             app.Do("type InfoEntry 想要更多KTV");
             Assert.Contains("提交成功", app.Do("tap 提交"));
             app.Do("answer 确定");
-            Assert.Contains(Store.Ideas, i => i.Info == "想要更多KTV");
+            Assert.Contains(app.Store.Ideas, i => i.Info == "想要更多KTV");
 
             app.Open(() => new DalvaTo.XamarinForm.Views.AppSetting(), "检查更新");
             Assert.Contains("当前版本已是最新", app.Do("tap 检查更新"));
             app.Do("answer 确定");
-            Store.Version.VersionNum = 2;
+            app.Store.Version.VersionNum = 2;
             try { Assert.Contains("约唱吧更新", app.Do("tap 检查更新")); }
-            finally { Store.Version.VersionNum = 1; }
+            finally { app.Store.Version.VersionNum = 1; }
             app.Do("back");
             app.Do("back");
         }
