@@ -270,7 +270,7 @@ namespace DalvaTo.XamarinForm
             else if (e.ClientType!= ClientMessageType.Simple)
             {
                 mainPage.RefreshPage();
-                ChatHeadResponseModel chatHead =  DependencyService.Get<IChatService>().ChatHeadImg(new ChatHeadRequsetModel()
+                ChatHeadResponseModel chatHead = string.IsNullOrEmpty(e.SendID) ? null : DependencyService.Get<IChatService>().ChatHeadImg(new ChatHeadRequsetModel()
                 {
                     ResponseId= int.Parse(e.SendID)
                 });
