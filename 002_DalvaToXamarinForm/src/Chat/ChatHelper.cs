@@ -7,6 +7,7 @@ using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json;
 using System;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
@@ -21,6 +22,7 @@ namespace DalvaTo.XamarinForm.Chat
 
         public static HubConnection _connectionChat;
         private static IHubProxy _chatHubProxy;
+        private static readonly SemaphoreSlim _connectLock = new SemaphoreSlim(1, 1);
 
         public static int CurrentFriendUserId { get; set; }
         public static int CurrentDemandId { get; set; }
@@ -38,7 +40,9 @@ namespace DalvaTo.XamarinForm.Chat
 
         public static async Task Connect()
         {
-
+            await _connectLock.WaitAsync();
+            try
+            {
             // Builds a new connection whenever the current one is missing or not connected, so the
             // handlers below are only attached to a fresh connection.
             if (_connectionChat == null || _connectionChat.State != ConnectionState.Connected)
@@ -65,9 +69,13 @@ namespace DalvaTo.XamarinForm.Chat
                                     return;
                                 }
                                 // Create returns null for response types other than chat and
-                                // notice, and the next line then throws on the main thread.
+                                // notice; those payloads are dropped.
                                 var deal = DealData.DealResponseData.Create(
                                     JsonConvert.DeserializeObject(content, datatype));
+                                if (deal == null)
+                                {
+                                    return;
+                                }
                                 deal.OnReceiveChatMessage += DealData_OnReceiveChatMessage;
                                 deal.OnReceiveClientMessage += DealData_OnReceiveClientMessage;
                                 deal.Deal();
@@ -79,12 +87,15 @@ namespace DalvaTo.XamarinForm.Chat
                 
                 var localService = DependencyService.Get<IlocalService>();
                 var user = localService.GetLocalUser();
-                // A null local user throws here; an empty token skips the login request.
-                if(!string.IsNullOrEmpty(user.Token))
+                // A null local user or an empty token skips the login request.
+                if(user != null && !string.IsNullOrEmpty(user.Token))
                     SendMessage(new RequestLoginData() { UserToken = user.Token });
             }
-
-
+            }
+            finally
+            {
+                _connectLock.Release();
+            }
         }
 
         private static void DealData_OnReceiveClientMessage(object sender, ClientMsgModel e)
