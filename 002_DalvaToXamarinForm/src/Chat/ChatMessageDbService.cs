@@ -161,7 +161,7 @@ namespace DalvaTo.XamarinForm.Chat
 
         public ChatMessageModel GetByMessageDataId(int id)
         {
-            return database.Table<ChatMessageModel>().FirstOrDefault(f => f.Id == id);
+            return database.Table<ChatMessageModel>().FirstOrDefault(f => f.MessageDataId == id);
         }
         public ChatMessageModel GetById(int id)
         {

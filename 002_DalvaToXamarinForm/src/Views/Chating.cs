@@ -331,7 +331,7 @@ namespace DalvaTo.XamarinForm.Views
             // The button stays disabled until PlayOver re-enables it through SetAudioBtnEnable. It
             // is not re-enabled when no audio is found below.
             button.IsEnabled = false;
-            var message = _messageDbService.GetByMessageDataId(bindingcontext ?? 0);
+            var message = _messageDbService.GetById(bindingcontext ?? 0);
             var audio = message?.AudioContent;
             if (audio == null)
             {
