@@ -6,16 +6,15 @@ namespace DalvaTo.XamarinForm.CustomerControls
     public class RoundedVideoView :View
     {
         /// <summary>
-        /// Registered under the name "Source", so bindings and styles address this property as
-        /// Source, not by the field name.
+        /// Registered under the name "Source"; markup finds it by the field SourceProperty.
         /// </summary>
-        public static readonly BindableProperty UriProperty =
+        public static readonly BindableProperty SourceProperty =
             BindableProperty.Create("Source", typeof(string), typeof(RoundedVideoView), default(string), BindingMode.TwoWay);
 
         public string Source
         {
-            get { return (string)GetValue(UriProperty); }
-            set { SetValue(UriProperty, value); }
+            get { return (string)GetValue(SourceProperty); }
+            set { SetValue(SourceProperty, value); }
         }
 
         /// <summary>
