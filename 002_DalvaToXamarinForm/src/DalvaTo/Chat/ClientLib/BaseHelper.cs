@@ -27,6 +27,8 @@ namespace DalvaTo.Chat.ClientLib
         /// Raised with a two-item list, the message content first and its type second.
         /// </summary>
         public static event EventHandler<List<string>> OnReceiveMessage;
+
+        private static Task _startTask;
         /// <summary>
         /// 消息聊天 服务器URL
         /// </summary>
@@ -49,8 +51,14 @@ namespace DalvaTo.Chat.ClientLib
         {
             if (_connectionChat == null || _connectionChat.State != ConnectionState.Connected)
             {
-                // A fresh connection replaces any one that is not connected, so handlers and the
-                // proxy are rebuilt on it each time.
+                if (_startTask != null && _connectionChat != null && _connectionChat.State == ConnectionState.Connecting)
+                {
+                    await _startTask;
+                    return;
+                }
+                // A fresh connection replaces any one that is neither connected nor starting; the old
+                // one is disposed, and handlers and the proxy are rebuilt on the new one each time.
+                _connectionChat?.Dispose();
                 _connectionChat = new HubConnection(_chatServerUrl);
                 _connectionChat.TraceLevel = TraceLevels.All;
                 _connectionChat.Error += hubChatConnection_Error;
@@ -63,7 +71,8 @@ namespace DalvaTo.Chat.ClientLib
                 {
                     OnReceiveMessage?.Invoke(null, new List<string>() { content, type });
                 });
-                await _connectionChat.Start();
+                _startTask = _connectionChat.Start();
+                await _startTask;
             }
         }
         public static void Disconnect()
@@ -79,6 +88,8 @@ namespace DalvaTo.Chat.ClientLib
         /// <param name="requestData"></param>
         public static async void SendMessage(RequestData requestData)
         {
+            try
+            {
             // Each send first makes sure the hub is connected, reconnecting if needed.
             await ConnectHub();
             var jsonMsg = JsonConvert.SerializeObject(requestData);
@@ -87,6 +98,11 @@ namespace DalvaTo.Chat.ClientLib
             string type = requestData.GetType().FullName;
 
             await _chatHubProxy.Invoke("ReceiveClientData", jsonMsg, type);
+            }
+            catch (Exception ex)
+            {
+                hubChatConnection_Error(ex);
+            }
         }
     }
 }
