@@ -35,9 +35,15 @@ namespace DalvaTo.XamarinForm.Views
         private async void Button_OnClicked(object sender, EventArgs e)
         {
             var model = new CustomerApplyRecommendedModel();
-            // Convert.ToDecimal parses with the current culture; empty or non-numeric text throws
+            // decimal.TryParse parses with the current culture; empty or non-numeric text is rejected
             // here, before any service call.
-            model.RecommendPrice = Convert.ToDecimal(MoneyEdit.Text);
+            decimal price = 0;
+            if (MoneyEdit.Text != null && !decimal.TryParse(MoneyEdit.Text, out price))
+            {
+                await this.DisplayAlert(GlobalVariable.prompt, "请输入正确的金额", "确定");
+                return;
+            }
+            model.RecommendPrice = price;
             if (isApplyRecommend)
             {
                 model.IsAccpectRecommend = true;
