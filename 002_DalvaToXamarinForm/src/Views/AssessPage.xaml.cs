@@ -254,7 +254,9 @@ namespace DalvaTo.XamarinForm.Views
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                selectTagsList.Remove(gradeID);
+                submit.IsEnabled = true;
+                await DisplayAlert(GlobalVariable.prompt, ex.Message, "好的");
             }
 
         }
