@@ -30,7 +30,6 @@ namespace DalvaTo.XamarinForm.Views
             this.BindingContext = orderData;
             BindData();
             pay.Clicked += Pay_Click;
-            _paymentService.OnPayFinished += PaymentService_OnPayFinished;
         }
 
         private void BindData()
@@ -88,18 +87,21 @@ namespace DalvaTo.XamarinForm.Views
             try
             {
                 canPay = false;
+                _paymentService.OnPayFinished -= PaymentService_OnPayFinished;
+                _paymentService.OnPayFinished += PaymentService_OnPayFinished;
                 _paymentService.Alipay(orderData.OrderInfo);
             }
             catch (System.Exception ex)
             {
+                _paymentService.OnPayFinished -= PaymentService_OnPayFinished;
                 this.canPay = true;
                 await DisplayAlert(GlobalVariable.prompt, ex.Message, "确定");
                 return;
             }
         }
         /// <summary>
-        /// Runs once per completed Alipay attempt; the handler unsubscribes itself first, so a
-        /// later attempt from this page instance raises nothing here.
+        /// Runs once per completed Alipay attempt; the handler unsubscribes itself first, and each
+        /// attempt from this page instance subscribes it again.
         /// </summary>
         private async void PaymentService_OnPayFinished(object sender, AlipayResult e)
         {
@@ -119,12 +121,21 @@ namespace DalvaTo.XamarinForm.Views
                 int responsenum = 1;
                 while (!isok)
                 {
-                    // Polls the server up to 9 times, one second apart: responsenum starts at 1
-                    // and the loop stops once it passes 10, so the wait is about 9 seconds at
-                    // most.
+                    // Polls the server up to 10 times, one second apart: responsenum starts at 1,
+                    // grows with each unpaid answer, and the loop stops once it passes 10.
                     await Task.Delay(1000);
-                    isok = _service.OrderIsPay(model);
-                    responsenum++;
+                    try
+                    {
+                        isok = _service.OrderIsPay(model);
+                    }
+                    catch (Exception)
+                    {
+                        isok = false;
+                    }
+                    if (!isok)
+                    {
+                        responsenum++;
+                    }
                     // Forcing isok ends the loop; responsenum above 10 is then the only sign that
                     // the server never confirmed payment.
                     if (responsenum > 10)
