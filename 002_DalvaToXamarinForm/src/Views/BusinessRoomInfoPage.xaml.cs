@@ -122,18 +122,17 @@ namespace DalvaTo.XamarinForm.Views
 				int responsenum = 1;
 				// Polls once a second until the server reports the order paid. responsenum starts
 				// at 1 and is bumped after each call, so the tenth check makes it 11 and ends the
-				// loop; responsenum > 10 then means all ten checks failed, even if the tenth
-				// returned true.
+				// loop; isPay still false then means all ten checks failed.
 				while (isPay == false)
 				{
 					await Task.Delay(1000);
 					isPay = _service.OrderIsPay(model);
 					responsenum += 1;
-					if (responsenum > 10)
-						isPay = true;
+					if (isPay == false && responsenum > 10)
+						break;
 				}
 				this._helper.HideHUD();
-				if (responsenum > 10)
+				if (isPay == false)
 				{
 					await this.DisplayAlert(GlobalVariable.prompt, "对不起，您的订单支付失败，请确认您订单和账号信息准确。如有疑问，请与平台工作人员联系。", "确定");
 					PropertiesHelper.PopPage(App.mainPage);
@@ -155,6 +154,14 @@ namespace DalvaTo.XamarinForm.Views
 		{
 			base.OnAppearing();
 			canPay = true;
+			this._paymentService.OnPayFinished -= PaymentService_OnPayFinished;
+			this._paymentService.OnPayFinished += PaymentService_OnPayFinished;
+		}
+
+		protected override void OnDisappearing()
+		{
+			base.OnDisappearing();
+			this._paymentService.OnPayFinished -= PaymentService_OnPayFinished;
 		}
 	}
 }
