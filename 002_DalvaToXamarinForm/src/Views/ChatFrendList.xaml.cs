@@ -34,8 +34,8 @@ namespace DalvaTo.XamarinForm.Views
 
             try
             {
-                // Without a token the page pushes the login page and leaves Token unset; later
-                // taps that open a chat would pass that unset Token.
+                // Without a token the page pushes the login page and leaves Token unset; Token is
+                // read again from App.Token each time the page appears.
                 if (string.IsNullOrEmpty(App.Token))
                 {
                     DisplayAlert(GlobalVariable.prompt, "请登录", "确定");
@@ -230,6 +230,7 @@ namespace DalvaTo.XamarinForm.Views
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            Token = App.Token;
             // Data is reloaded every time the page appears, so returning from a pushed page
             // refreshes the list.
             Refresh();
