@@ -12,6 +12,8 @@ namespace DalvaTo.XamarinForm.Views
         public ChatMsgWindowPage(ClientMsgModel model)
         {
             InitializeComponent();
+            _model = model;
+            BindingContext = _model;
 
             // Alpha 100 of 255 keeps the page partly transparent, so the screen beneath shows
             // around the framed notice.
