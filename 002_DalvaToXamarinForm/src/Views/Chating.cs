@@ -34,6 +34,7 @@ namespace DalvaTo.XamarinForm.Views
         private MyChatInfo myInfo;
         private Color redColor = new Color(255, 255, 70, 84);
         private int recordTimeDuration = 20;
+        private int recordSession;
 
         public Chating(string userToken, int chatFrendUserId, string chatFriendUserNickName, int demandId)
         {
@@ -299,6 +300,8 @@ namespace DalvaTo.XamarinForm.Views
         protected override async void OnAppearing()
         {
             base.OnAppearing();
+            ChatHelper.OnReceiveChatMessage -= ChatHelper_OnGetReciveMessage;
+            ChatHelper.OnReceiveChatMessage += ChatHelper_OnGetReciveMessage;
             // History is reloaded every time the page appears, and the other person's messages are
             // then reported as read for this request.
             var messageList = _chatMessageHelper.GetMessageHistoryByFrend(UserToken, ChatFrendUserId, DemandId);
@@ -440,12 +443,15 @@ namespace DalvaTo.XamarinForm.Views
         {
             var time = recordTimeDuration;
             RecordDurationTime = 0;
+            var session = ++recordSession;
             // Ticks once a second. Starting from recordTimeDuration (20), the label counts down
             // 19, 18 and so on; after 20 ticks time reaches 0 and recording stops. Returning
             // isrecord ends the timer on the tick after StopRecord clears it, whether it was
             // stopped here or by a second button press.
             Device.StartTimer(new TimeSpan(0, 0, 0, 1), () =>
             {
+                if (!isrecord || session != recordSession)
+                    return false;
                 time--;
                 // Counts whole seconds recorded. This value is stored and sent as the clip length
                 // and later shown as the play button text.
@@ -528,6 +534,7 @@ namespace DalvaTo.XamarinForm.Views
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
+            ChatHelper.OnReceiveChatMessage -= ChatHelper_OnGetReciveMessage;
             ChatHelper.CurrentDemandId = 0;
             ChatHelper.CurrentFriendUserId = 0;
         }
