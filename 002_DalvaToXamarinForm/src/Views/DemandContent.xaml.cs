@@ -51,6 +51,8 @@ namespace DalvaTo.XamarinForm.Views
                 Task t = new Task(() =>
                 {
                     Device.BeginInvokeOnMainThread(() => {
+                                      try
+                                      {
                                         // The lambda is posted back to the main thread, so this
                                         // service call and the whole refresh run on the UI thread;
                                         // the outer Task only defers the work past the
@@ -118,6 +120,11 @@ namespace DalvaTo.XamarinForm.Views
                                         // here, after the details and the response state are
                                         // known.
                                         this.Button_GoYue.IsVisible = true;
+                                      }
+                                      catch (Exception ex)
+                                      {
+                                          _helper.ShowMessage(ex.Message);
+                                      }
                     });
                 });
                 t.Start();
