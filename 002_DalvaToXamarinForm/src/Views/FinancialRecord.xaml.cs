@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using DalvaTo.XamarinForm.Services;
@@ -103,8 +104,8 @@ namespace DalvaTo.XamarinForm.Views
 		void ListView_OnItemTapped(object sender, ItemTappedEventArgs e)
 		{
 			// The tapped label is parsed back into a year and month, so the label text built in
-			// TimeClick must stay parseable by Convert.ToDateTime.
-			DateTime dd = Convert.ToDateTime(((DateView)e.Item).DateString);
+			// TimeClick must keep the year-年-month-月 form.
+			DateTime dd = DateTime.ParseExact(((DateView)e.Item).DateString, "yyyy'年'M'月'", CultureInfo.InvariantCulture);
 			model.Year = dd.Year;
 			model.Month = dd.Month;
 			TimeList.IsVisible = false;
