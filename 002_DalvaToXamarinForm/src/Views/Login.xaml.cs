@@ -127,6 +127,7 @@ namespace DalvaTo.XamarinForm.Views
             }
             catch (Exception)
             {
+                await DisplayAlert(GlobalVariable.prompt, "登录失败，请检查网络后重试", "确定");
             }
         }
     }
