@@ -55,6 +55,8 @@ namespace DalvaTo.XamarinForm.Views
 
         private bool whi = true;
 
+        private bool orderTimerRunning;
+
         public StackLayout MapContainer
         {
             get { return mapContainer; }
@@ -327,7 +329,8 @@ namespace DalvaTo.XamarinForm.Views
                                 // had stopped after an order ended, it would otherwise exit right
                                 // away.
                                 whi = true;
-                                OrderContainerTimer();
+                                if (!orderTimerRunning)
+                                    OrderContainerTimer();
 
                             }
                         }
@@ -350,18 +353,21 @@ namespace DalvaTo.XamarinForm.Views
 
         private async void OrderContainerTimer()
         {
+            orderTimerRunning = true;
             while (whi)
             {
                 // Checks once a minute while the loop flag stays set. The loop also ends when the
                 // flag is cleared, and BindServicePersonnel sets it again before starting a new
-                // loop. If this method is called again while an earlier loop is still running,
-                // both loops keep polling.
+                // loop. BindServicePersonnel starts a new loop only when no earlier loop is still
+                // running.
                 await Task.Delay(60000);
                 // Polls only while the order panel is shown. When the panel is hidden some other
                 // way, the loop keeps waking every minute without making a request, until the flag
                 // is cleared.
                 if (OrderContainer.IsVisible)
                 {
+                    try
+                    {
                     var uu = new ServantOrderSelectModel();
                     uu.UserName = "";
                     var aa = Xamarin.Forms.DependencyService.Get<ICustomerDemandService>().ServantOrderSelect(uu).FirstOrDefault();
@@ -379,8 +385,13 @@ namespace DalvaTo.XamarinForm.Views
                                 subYueBtn.IsVisible = true;
                                 OrderContainer.IsVisible = false;
                                 whi = false;
+                                orderTimerRunning = false;
                             }
                         }
+                    }
+                    }
+                    catch (Exception)
+                    {
                     }
                     
                 }
