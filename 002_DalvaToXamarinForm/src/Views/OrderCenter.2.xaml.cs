@@ -174,15 +174,15 @@ namespace DalvaTo.XamarinForm.Views
             BindingContext = orderCenterViewModel_RoomOrder;
             // Uses user.UniqueId directly, so this expects a signed-in member.
             var user = MembershipOperator.GetMembership();
-            // .Result blocks the UI thread until the request finishes; only the first page, sized
+            // The request is awaited so the UI thread stays free; only the first page, sized
             // by the view model's PageSize, is fetched.
             PageBaseIn<List<RoomOrderForDataResult>> response =
-                     WebApiFactory.GetWebApi().GetRoomOrders(new SingApiOrderCenterSearch
+                     await WebApiFactory.GetWebApi().GetRoomOrders(new SingApiOrderCenterSearch
                      {
                          UniqueId = user.UniqueId,
                          Page = 1,
                          Limit = orderCenterViewModel_RoomOrder.PageSize
-                     }).Result;
+                     });
             // A null response, a null Row or an empty Row shows the empty message. Nothing here
             // hides it again, so it stays visible on later tabs until OrganizeOrder or JoinOrder
             // clears it.
