@@ -95,9 +95,8 @@ namespace DalvaTo.XamarinForm.Views
         }
 
         /// <summary>
-        /// Unsubscribes first, so this handler runs at most once per page instance even if the
-        /// payment service raises OnPayFinished again; a second payment attempt on this page gets
-        /// no result handling.
+        /// Unsubscribes first, so a repeated OnPayFinished is ignored while this result is handled;
+        /// after a failed attempt the handler is attached again so a retry on this page is handled.
         /// </summary>
         private async void PaymentService_OnPayFinished(object sender, AlipayResult e)
         {
@@ -111,27 +110,28 @@ namespace DalvaTo.XamarinForm.Views
                     DemandID = _demandId,
                     ResponseID = _responseId,
                     OrderNo = _data.OrderNo,
-                    OrderType = EnumDefine.FinancialRecordSourceType.Demand
+                    OrderType = _type
                 };
                 var flag = false;
+                var paid = false;
                 var number = 1;
 
                 // Polls once a second; number starts at 1 and is bumped after each check, so at
-                // most 10 checks run. After the tenth unpaid check number is 11, which the test
-                // below treats as failure.
+                // most 10 checks run. The test below treats a last check that was unpaid as failure.
                 while (!flag)
                 {
                     await Task.Delay(1000);
-                    flag = svc.OrderIsPay(request);
+                    paid = svc.OrderIsPay(request);
+                    flag = paid;
                     number ++;
                     if (number > 10)
                         flag = true;
                 }
 
                 _helperService.HideHUD();
-                // number > 10 also holds when the tenth check returned true, so a payment
-                // confirmed on the last try is still reported as failed.
-                if (number > 10)
+                // Only the result of the last check decides, so a payment confirmed on the
+                // last try is reported as paid.
+                if (!paid)
                 {
                     await DisplayAlert(GlobalVariable.prompt, "对不起，您的订单支付失败，请确认您订单和账号信息准确。如有疑问，请与平台工作人员联系。", "确定");
                     PropertiesHelper.PopPage(App.mainPage);
@@ -148,6 +148,7 @@ namespace DalvaTo.XamarinForm.Views
             }
             else
             {
+                _paymentService.OnPayFinished += PaymentService_OnPayFinished;
                 await DisplayAlert(GlobalVariable.prompt, "对不起，您的订单支付失败，请确认您订单和账号信息准确。如有疑问，请与平台工作人员联系。", "确定");
                 _helperService.HideHUD();
             }
@@ -158,6 +159,18 @@ namespace DalvaTo.XamarinForm.Views
             base.OnAppearing();
             // Re-enables paying whenever the page comes back into view.
             canPay = true;
+            if (_paymentService != null)
+            {
+                _paymentService.OnPayFinished -= PaymentService_OnPayFinished;
+                _paymentService.OnPayFinished += PaymentService_OnPayFinished;
+            }
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            if (_paymentService != null)
+                _paymentService.OnPayFinished -= PaymentService_OnPayFinished;
         }
     }
 }
