@@ -75,10 +75,12 @@ namespace DalvaTo.XamarinForm.Views
 
         void Container_Scrolled(object sender, ScrolledEventArgs e)
         {
-            // Every scroll event at or beyond ScrollXMax asks for the next recommendation page and
-            // appends it to the strip.
-            if (e.ScrollX >= ScrollXMax)
+            // Reaching the end of a strip that has grown past ScrollXMax asks for the next
+            // recommendation page and appends it to the strip.
+            var scrollEnd = container.ContentSize.Width - container.Width;
+            if (scrollEnd > ScrollXMax && e.ScrollX >= scrollEnd)
             {
+                ScrollXMax = scrollEnd;
                 _pageIndex2++;
                 BindRecommandUser();
             }
@@ -125,8 +127,8 @@ namespace DalvaTo.XamarinForm.Views
                 // empty slot.
                 var defaultModel = new DemandChooseReturnModel { headCirclePath = "userheadunknown.jpg" };
                 var data = model.Result;
-                // With no results, all five slots get the placeholder head picture.
-                if (data.Count == 0)
+                // With fewer than five results, all five slots first get the placeholder head picture.
+                if (data.Count < 5)
                 {
                     BindResponseList(OneUser, defaultModel);
                     BindResponseList(TwoUser, defaultModel);
