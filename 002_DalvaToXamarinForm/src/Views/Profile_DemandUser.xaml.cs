@@ -43,6 +43,8 @@ namespace DalvaTo.XamarinForm.Views
                 {
                     Device.BeginInvokeOnMainThread(() =>
                      {
+                         try
+                         {
                          _demandInfoData = customerInfoService.ViewCustomerHomePageJson(new CustomerPersonalInfoRequestModel { Uid = responseUserId });
                          this.BindingContext = _demandInfoData;
                          var response = _customerDemandService.UserHasResponseThis(
@@ -73,6 +75,11 @@ namespace DalvaTo.XamarinForm.Views
                          if (AppBasePageWithLogin.IsAuth())
                          {
                              Submit.IsVisible = true;
+                         }
+                         }
+                         catch (Exception ex)
+                         {
+                             _helper.ShowMessage(ex.Message);
                          }
                      });
                 }).Start();
