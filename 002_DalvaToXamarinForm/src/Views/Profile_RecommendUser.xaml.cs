@@ -38,14 +38,16 @@ namespace DalvaTo.XamarinForm.Views
         private void Init()
         {
             // The task only queues work back onto the main thread, so the service calls and UI
-            // updates below all run on the UI thread. This try only covers queuing, so exceptions
-            // thrown inside the main-thread callback never reach the catch below.
+            // updates below all run on the UI thread. The outer try only covers queuing, so the
+            // main-thread callback catches its own exceptions.
             System.Threading.Tasks.Task t = new System.Threading.Tasks.Task(() =>
             {
                 try
                 {
                     Device.BeginInvokeOnMainThread(() =>
                     {
+                        try
+                        {
                         //添加一个 假的需求
                         UIDModel datas = new UIDModel();
                         datas.UID = 0;
@@ -99,6 +101,11 @@ namespace DalvaTo.XamarinForm.Views
                                 Submit.IsVisible = false;
                                 profiles._waring.IsVisible = false;
                             }
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            _helper.ShowMessage(ex.Message);
                         }
                     });
                 }
