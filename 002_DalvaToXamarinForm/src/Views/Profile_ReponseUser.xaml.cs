@@ -53,6 +53,8 @@ namespace DalvaTo.XamarinForm.Views
                  {
                      Device.BeginInvokeOnMainThread(() =>
                      {
+                       try
+                       {
                          _responseInfoData =
                              customerInfoService.ViewCustomerHomePageJson(new CustomerPersonalInfoRequestModel()
                              { Uid = _responseUserId });
@@ -63,6 +65,11 @@ namespace DalvaTo.XamarinForm.Views
                          ContentLayout.Children.Add(profiles.Content);
                          Submit.Text = "我要约";
                          Submit.IsVisible = true;
+                       }
+                       catch (Exception ex)
+                       {
+                           _helper.ShowMessage(ex.Message);
+                       }
                      });
                  });
 
