@@ -145,7 +145,7 @@ namespace DalvaTo.XamarinForm.Views
                     _userInfoData = _customerInfoData;
                     try
                     {
-                        photoNum.Text = _userInfoData.AdjuctS.Count.ToString();
+                        photoNum.Text = (_userInfoData.AdjuctS != null ? _userInfoData.AdjuctS.Count : 0).ToString();
                         BindBaseInfo();
                         AddGradeAndRatingTags();
                         BindPickers();
