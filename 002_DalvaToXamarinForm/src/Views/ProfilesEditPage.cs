@@ -286,9 +286,9 @@ namespace DalvaTo.XamarinForm.Views
         {
             var entry = sender as Entry;
             // The text is cleared only when it parses to zero, so the user does not have to delete
-            // the placeholder 0 before typing. int.Parse throws on text that is not a whole
-            // number, and Trim throws if Text is null.
-            if (!string.IsNullOrEmpty(entry.Text.Trim()) && int.Parse(entry.Text.Trim()) == 0)
+            // the placeholder 0 before typing. Text that is not a whole number is left as it is,
+            // and Trim throws if Text is null.
+            if (!string.IsNullOrEmpty(entry.Text.Trim()) && int.TryParse(entry.Text.Trim(), out int number) && number == 0)
             {
                 entry.Text = string.Empty;
             }
