@@ -16,6 +16,7 @@ namespace DalvaTo.XamarinForm.Views
     public partial class Register : ContentPage
     {
         string Code = "0";
+        string codePhone;
         public Sex sex;
         bool canGetCode = true;
         public Register()
@@ -124,7 +125,7 @@ namespace DalvaTo.XamarinForm.Views
             {
                 Code = Guid.NewGuid().ToString();
             }
-            if (!Code.Equals(tet))
+            if (!Code.Equals(tet) || !phoneNum.Equals(codePhone))
             {
                 await DisplayAlert(GlobalVariable.prompt, "验证码输入错误，请重新输入", "确定"); return;
             }
@@ -196,6 +197,7 @@ namespace DalvaTo.XamarinForm.Views
             {
                 phonemodel.phone = phonenum.Text;
                 Code = DependencyService.Get<IPhoneSendService>().SendSMS(phonemodel).code;
+                codePhone = phonemodel.phone;
                 if (!string.IsNullOrEmpty(Code))
                 {
                     Chating(); canGetCode = false;
