@@ -90,8 +90,8 @@ namespace DalvaTo.XamarinForm.Views {
 
         void ListView_OnRefreshing(object sender, EventArgs e)
 		{
-		    // Acts only when IsRefresh is false. That is first set by the paging handler, so a
-		    // pull before any paging does nothing.
+		    // Reloads only when IsRefresh is false. That is first set by the paging handler, so a
+		    // pull before any paging only ends the refresh indicator.
 		    if (!IsRefresh)
 		    {
 		        if (responseListViewModels.Count >= 5)
@@ -99,8 +99,8 @@ namespace DalvaTo.XamarinForm.Views {
 		            _pageIndex = 1;
 		            this.LodaData();
 		        }
-		        ResponseListView.EndRefresh();
 		    }
+		    ResponseListView.EndRefresh();
 		}
 
         void ListView_OnItemAppearing(object sender, ItemVisibilityEventArgs e)
@@ -224,7 +224,7 @@ namespace DalvaTo.XamarinForm.Views {
 
                 deleteResponse.ResponseId = demandId;
 
-                // .Result blocks until the delete finishes. On success the list reloads from page
+                // Result is the delete's outcome, a plain bool. On success the list reloads from page
                 // 1 so the cancelled row disappears.
                 if (getService.DeleteResponse(deleteResponse).Result)
                 {
