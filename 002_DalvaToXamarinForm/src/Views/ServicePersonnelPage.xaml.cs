@@ -99,9 +99,7 @@ namespace DalvaTo.XamarinForm.Views
             };
             stack1.Children.Add(button);
             stack1.Children.Add(button1);
-            TapGestureRecognizer buttonclick = new TapGestureRecognizer();
-            buttonclick.Tapped += new EventHandler(btnclick);
-            button.GestureRecognizers.Add(buttonclick);
+            button.Clicked += new EventHandler(btnclick);
             // This replaces the XAML label as the page content.
             Content = stack;
 
