@@ -280,7 +280,16 @@ namespace DalvaTo.XamarinForm.Views
                 activityIndicatorStack.IsVisible = true;
                 msg.Text = "头像删除中";
                 this.activityIndicator.IsRunning = true;
-                await DoDelete();
+                try
+                {
+                    await DoDelete();
+                }
+                catch (Exception ex)
+                {
+                    this.activityIndicator.IsRunning = false;
+                    activityIndicatorStack.IsVisible = false;
+                    await DisplayAlert(GlobalVariable.prompt, ex.Message, "确定");
+                }
             }
         }
         async System.Threading.Tasks.Task DoDelete()
@@ -423,12 +432,12 @@ namespace DalvaTo.XamarinForm.Views
                 Height = Image.Height;
             }
             //持久化用来截取用户截取的区域
-            if (Imageborder.Width > Width)
+            if (Imageborder.WidthRequest > Width)
             {
                 Imageborder.WidthRequest = Width;
                 Imageborder.HeightRequest = Width;
             }
-            if (Imageborder.Height > Height)
+            if (Imageborder.HeightRequest > Height)
             {
                 Imageborder.WidthRequest = Height;
                 Imageborder.HeightRequest = Height;
