@@ -217,8 +217,15 @@ namespace DalvaTo.XamarinForm.Views
 			update.IsVisible = true;
 			delete.IsVisible = true;
 			// Hides the preview of the new photo and returns to the viewer of existing photos.
-			Image.IsVisible = false;
-			PicFlip.IsVisible = true;
+			if (files.Count == 1)
+			{
+				Image.Source = files[0].HttpPath;
+			}
+			else
+			{
+				Image.IsVisible = false;
+				PicFlip.IsVisible = true;
+			}
 		}
 
 
@@ -303,7 +310,18 @@ namespace DalvaTo.XamarinForm.Views
                 activityIndicatorStack.IsVisible = true;
                 msg.Text = "照片删除中";
                 activityIndicator.IsRunning = true;
-                await DoDelete();
+                try
+                {
+                    await DoDelete();
+                }
+                catch (Exception)
+                {
+                    activityIndicator.IsRunning = false;
+                    activityIndicatorStack.IsVisible = false;
+                    update.IsVisible = true;
+                    delete.IsVisible = true;
+                    DependencyService.Get<IHelperService>().ShowMessage("请稍后在试");
+                }
             }
         }
 
