@@ -209,6 +209,8 @@ namespace DalvaTo.XamarinForm.Views
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         _helperService.ShowMessage("上传失败");
+                        _helperService.HideHUD();
+                        PropertiesHelper.PopModalPage(this);
                     });
                     return;
                 }
