@@ -182,6 +182,7 @@ namespace DalvaTo.XamarinForm.Views
         {
             var authInfo = showAccountMsgService.GetPayTreasureString();
             var service = DependencyService.Get<IPaymentService>();
+            service.OnPayFinished -= Service_OnPayFinished;
             service.OnPayFinished += Service_OnPayFinished;
             service.AliAuth(authInfo.Paystring);
         }
@@ -246,9 +247,14 @@ namespace DalvaTo.XamarinForm.Views
         //支付宝回调试
         private async void Service_OnPayFinished(object sender, AlipayResult e)
         {
-            // Unlike the button path, this callback parses without validation and throws if Price
-            // is empty or malformed.
-            var price = Convert.ToDecimal(Price.Text);
+            // Unlike the button path, this callback only checks that Price parses; empty or
+            // malformed text ends in the error alert.
+            decimal price;
+            if (!decimal.TryParse(Price.Text, out price))
+            {
+                await this.DisplayAlert(GlobalVariable.prompt, "请输入正确的提现金额", "确认");
+                return;
+            }
             var model = new WithdrawalRequstModel
             {
                 money = Convert.ToDecimal(price.ToString("0.00")),
