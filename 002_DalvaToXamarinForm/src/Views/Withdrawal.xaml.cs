@@ -52,7 +52,13 @@ namespace DalvaTo.XamarinForm.Views
                 return;
             }
             // Both the whitespace checks must run first, so that Convert never sees empty text.
-            if (Convert.ToDecimal(Price.Text) > MaxPrice)
+            decimal price;
+            if (!decimal.TryParse(Price.Text, out price))
+            {
+                await App.mainPage.DisplayAlert(GlobalVariable.prompt, "请输入提现金额", "确认");
+                return;
+            }
+            if (price > MaxPrice)
             {
                 await App.mainPage.DisplayAlert(GlobalVariable.prompt, "提现金额不能大于最大余额", "确认");
                 return;
