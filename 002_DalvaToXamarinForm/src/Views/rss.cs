@@ -42,7 +42,9 @@ namespace DalvaTo.XamarinForm.Views
 						delegate(IAsyncResult args)
 						{
 							// Expects an RSS 2.0 layout with rss/channel at the root. A missing
-							// element makes the chained Element calls throw inside the callback.
+							// element makes the chained Element calls throw; the list stays empty.
+							try
+							{
 							var channel = XDocument.Parse(new StreamReader(wb.EndGetResponse(args).GetResponseStream()).ReadToEnd()).Element("rss").Element("channel");
 
 							Title = channel.Element("title").Value;
@@ -51,7 +53,14 @@ namespace DalvaTo.XamarinForm.Views
 							// built here.
 							list = channel.Elements("item").Select(element => new RssItemViewModel(element)).ToList();
 
+							}
+							catch (Exception)
+							{
+							}
+							finally
+							{
 							IsRefreshing = false;
+							}
 						}, null).AsyncWaitHandle.WaitOne();
 			
 			// Blocks the calling thread for a fixed ten seconds after the response callback has
