@@ -259,7 +259,19 @@ namespace DalvaTo.App.Service
         {
             // A null callback is swapped for a no-op so that Invoke never throws.
             callback = callback ?? new Action<T>(t =>{});
-            ThreadPool.QueueUserWorkItem(new WaitCallback(o => callback.Invoke(this.DeserializeRequest<T>(request))));
+            ThreadPool.QueueUserWorkItem(new WaitCallback(o =>
+            {
+                T result;
+                try
+                {
+                    result = this.DeserializeRequest<T>(request);
+                }
+                catch (Exception)
+                {
+                    result = default(T);
+                }
+                callback.Invoke(result);
+            }));
         }
 
         private T DeserializeRequest<T>(Task<WebRequest> request)
