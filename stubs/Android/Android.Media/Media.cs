@@ -88,6 +88,7 @@ namespace Android.Media
         public static MediaPlayer Create(Android.Content.Context context, int resid) => new MediaPlayer { source = "resource " + resid };
 
         public virtual bool IsPlaying { get; private set; }
+        public event EventHandler Completion;
         public virtual void SetDataSource(Java.IO.FileDescriptor fd) => source = fd.Path;
         public virtual void SetAudioStreamType(Stream streamtype) { }
         public virtual void SetDisplay(Android.Views.ISurfaceHolder sh) { }
@@ -97,6 +98,8 @@ namespace Android.Media
         {
             IsPlaying = true;
             DeviceScreen.Add("play: " + source);
+            // The stand-in's sound has no length, so it completes as soon as it starts.
+            Completion?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void Stop() => IsPlaying = false;

@@ -65,9 +65,9 @@ namespace DalvaTo.XamarinForm.Droid.Services
 
             audRecorder.Stop();
             audRecorder.Dispose();
-            // GetBuffer hands back the stream's own array without copying, so it is taken before
+            // ToArray copies only the bytes written so far, and it is taken before
             // the stream is disposed.
-            var audibyt = audiostream.GetBuffer();
+            var audibyt = audiostream.ToArray();
             audiostream.Flush();
             audiostream.Dispose();
 
@@ -158,7 +158,7 @@ namespace DalvaTo.XamarinForm.Droid.Services
         /// </summary>
         private void Play(LocalAudioType localAudio, Java.IO.FileInputStream fileInputStream = null)
         {
-            MediaPlayer player = new MediaPlayer();
+            MediaPlayer player = fileInputStream == null ? null : new MediaPlayer();
             if (fileInputStream == null)
                 switch (localAudio)
                 {
@@ -172,7 +172,15 @@ namespace DalvaTo.XamarinForm.Droid.Services
                 }
 
             else
+            {
                 player.SetDataSource(fileInputStream.FD);
+                player.Prepare();
+            }
+            if (player != null)
+            {
+                player.Completion += (s, e) => player.Release();
+                player.Start();
+            }
         }
 
         MediaPlayer.IOnCompletionListener linster(MediaPlayer player)
