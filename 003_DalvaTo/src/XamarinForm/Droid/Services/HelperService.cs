@@ -197,14 +197,24 @@ namespace DalvaTo.XamarinForm.Droid.Services
                     m_progressDlg.Dismiss();
                     m_mainHandler.SendMessage(new Android.OS.Message { Obj = file2save });
                 }
+                else
+                {
+                    ShowMessage("下载失败");
+                }
             }
             catch (Org.Apache.Http.Client.ClientProtocolException e)
             {
                 e.PrintStackTrace();
+                ShowMessage("下载失败");
             }
             catch (Java.IO.IOException e)
             {
                 e.PrintStackTrace();
+                ShowMessage("下载失败");
+            }
+            finally
+            {
+                m_progressDlg.Dismiss();
             }
         }
         #endregion
