@@ -116,31 +116,32 @@ namespace DalvaTo.XamarinForm.Droid
 
         private void StartVideo()
         {
+            handler.RemoveCallbacks(Action);
             handler.PostDelayed(Action, 1000);
             mImageView.Visibility = ViewStates.Gone;
-            if (mRecorder == null)
-            {
-                mRecorder = new MediaRecorder();
-            }
-            if (camera == null)
-            {
-                if (Back_Front == 1)
-                {
-                    camera = Camera.Open(1);
-                }
-                else
-                {
-                    camera = Camera.Open(0);
-                }
-            }
-            if (camera != null)
-            {
-                camera.SetDisplayOrientation(90);
-                camera.Unlock();
-                mRecorder.SetCamera(camera);
-            }
             try
             {
+                if (mRecorder == null)
+                {
+                    mRecorder = new MediaRecorder();
+                }
+                if (camera == null)
+                {
+                    if (Back_Front == 1)
+                    {
+                        camera = Camera.Open(1);
+                    }
+                    else
+                    {
+                        camera = Camera.Open(0);
+                    }
+                }
+                if (camera != null)
+                {
+                    camera.SetDisplayOrientation(90);
+                    camera.Unlock();
+                    mRecorder.SetCamera(camera);
+                }
                 mRecorder.SetAudioSource(AudioSource.Camcorder);
                 mRecorder.SetVideoSource(VideoSource.Camera);
                 mRecorder.SetOutputFormat(OutputFormat.Mpeg4);
@@ -150,10 +151,10 @@ namespace DalvaTo.XamarinForm.Droid
                 try
                 {
                     var previewSizes = camera.GetParameters().SupportedPreviewSizes;
-                    var max = previewSizes.FirstOrDefault();
-                    if (previewSizes != null)
+                    var max = previewSizes?.OrderByDescending(s => s.Width * s.Height).FirstOrDefault();
+                    if (max != null)
                     {
-                        mRecorder.SetVideoSize(max.Height, max.Width);
+                        mRecorder.SetVideoSize(max.Width, max.Height);
                     }
                     else
                     {
@@ -213,11 +214,18 @@ namespace DalvaTo.XamarinForm.Droid
             if (!mStartedFlg)
             {
                 this.StartVideo();
-                camera.SetPreviewDisplay(holder);
-                camera.StartPreview();
+                try
+                {
+                    camera.SetPreviewDisplay(holder);
+                    camera.StartPreview();
+                }
+                catch (System.Exception)
+                {
+                }
             }
             else
             {
+                handler.RemoveCallbacks(Action);
                 if (mStartedFlg)
                 {
                     try
@@ -233,8 +241,17 @@ namespace DalvaTo.XamarinForm.Droid
                             camera = null;
                         }
                     }
-                    catch (System.Exception)
+                    catch (System.Exception e)
                     {
+                        Toast.MakeText(this, e.Message, ToastLength.Long).Show();
+                        mRecorder?.Release();
+                        mRecorder = null;
+                        mBtnStartStop.Text = "录制";
+                        if (camera != null)
+                        {
+                            camera.Release();
+                            camera = null;
+                        }
                     }
 
                 }
@@ -263,7 +280,7 @@ namespace DalvaTo.XamarinForm.Droid
                 {
                     mediaPlayer = new MediaPlayer();
                 }
-                mediaPlayer.Reset();
+                mediaPlayer.Release();
                 Android.Net.Uri uri = Android.Net.Uri.Parse(path);
                 mediaPlayer = MediaPlayer.Create(this, uri);
                 mediaPlayer.SetAudioStreamType(Stream.Music);
