@@ -133,8 +133,15 @@ namespace DalvaTo.Tests
             app.Do("type 确认密码 secret123");
             Assert.Contains("验证码输入错误", app.Do("tap registeredbutton_red.png"));
             app.Do("answer 确定");
+            // the right code, but for the number the phone field held when it was asked for
+            var other = Users.NewPhone();
+            app.Do("type 手机号码 " + other);
+            app.Do("type 验证码 " + app.SmsCode(phone));
+            Assert.Contains("验证码输入错误", app.Do("tap registeredbutton_red.png"));
+            app.Do("answer 确定");
             app.Do("back");
             Assert.Null(app.Store.UserByPhone(phone));
+            Assert.Null(app.Store.UserByPhone(other));
         }
     }
 }
