@@ -90,6 +90,17 @@ namespace DalvaTo.Tests
                 var otherId = app.Store.UserByToken(other).Id;
                 for (var i = 0; i < 25 && !history.GetMessageHistoryByFrend(me, otherId, 0).Any(); i++) Thread.Sleep(400);
                 Assert.Equal("在吗", history.GetMessageHistoryByFrend(me, otherId, 0).Single().MessageContent);
+
+                // a voice message about a demand plays from that chat's page
+                var voice = Convert.ToBase64String(new DalvaTo.App.SharedProject.Wav.SpeexCode().EncodeAudio(new byte[32000]));
+                proxy.Invoke("ReceiveClientData", "{\"SendUserToken\":\"" + other + "\",\"ReceiveUserId\":" + app.Store.UserByToken(me).Id + ",\"DemandId\":1,\"ContentType\":" + (int)ChatContentType.语音 + ",\"Audio\":\"" + voice + "\",\"AudioDuration\":1}",
+                    "DalvaTo.Chat.Common.RequestChatData").Wait();
+                for (var i = 0; i < 25 && !history.GetMessageHistoryByFrend(me, otherId, 1).Any(); i++) Thread.Sleep(400);
+                app.Open(() => new DalvaTo.XamarinForm.Views.Chating(me, otherId, "对方", 1), "[button 1]");
+                var played = app.Do("tap 1");
+                Assert.DoesNotContain("未找到音频", played);
+                Assert.Contains("speaker: off after 32000 bytes", played);
+                app.Do("back");
                 hub.Stop(TimeSpan.FromSeconds(1));
             }
         }
