@@ -12,7 +12,7 @@ using static DalvaTo.XamarinForm.Model.EnumDefine;
 
 namespace DalvaTo.Tests
 {
-    /// <summary>Issue 7: accounts and chat, through the app's own services against the server stand-in.</summary>
+    /// <summary>Accounts and chat, through the app's own services against the server stand-in.</summary>
     [Collection("phone")]
     public class AccountTests : System.IDisposable
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DalvaTo.Tests
 {
-    /// <summary>Issue 9: the head's own rules the jobs rest on (the pay result is in OrderTests).</summary>
+    /// <summary>The head's own rules the jobs rest on (the pay result is in OrderTests).</summary>
     [Collection("phone")]
     public class DeviceTests : System.IDisposable
     {

@@ -9,7 +9,7 @@ using static DalvaTo.XamarinForm.Model.EnumDefine;
 
 namespace DalvaTo.Tests
 {
-    /// <summary>Issue 8: demands, responses, orders, payment and refunds, through the app's own services.</summary>
+    /// <summary>Demands, responses, orders, payment and refunds, through the app's own services.</summary>
     [Collection("phone")]
     public class OrderTests : System.IDisposable
     {
