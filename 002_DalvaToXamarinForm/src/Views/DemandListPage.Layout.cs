@@ -1,3 +1,4 @@
+using DalvaTo.XamarinForm;
 using DalvaTo.XamarinForm.Base;
 using DalvaTo.XamarinForm.Model;
 using DalvaTo.XamarinForm.Services;
