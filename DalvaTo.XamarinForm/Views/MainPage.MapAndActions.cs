@@ -744,9 +744,9 @@ namespace DalvaTo.XamarinForm.Views
             // open.
             Task.Delay(2000).ContinueWith(t =>
             {
-                BlackBtnClickCount = 0;
+                BackBtnClickCount = 0;
             });
-            if (++BlackBtnClickCount == 2)
+            if (++BackBtnClickCount == 2)
             {
                 _helper.Exit();
                 return false;

@@ -51,9 +51,9 @@ namespace DalvaTo.XamarinForm.Views
 
         private Coordinate CL;
 
-        public int BlackBtnClickCount;
+        public int BackBtnClickCount;
 
-        private bool whi = true;
+        private bool keepPolling = true;
 
         private bool orderTimerRunning;
 
@@ -328,7 +328,7 @@ namespace DalvaTo.XamarinForm.Views
                                 // Sets the loop flag before starting the poll. If a previous poll
                                 // had stopped after an order ended, it would otherwise exit right
                                 // away.
-                                whi = true;
+                                keepPolling = true;
                                 if (!orderTimerRunning)
                                     OrderContainerTimer();
 
@@ -354,7 +354,7 @@ namespace DalvaTo.XamarinForm.Views
         private async void OrderContainerTimer()
         {
             orderTimerRunning = true;
-            while (whi)
+            while (keepPolling)
             {
                 // Checks once a minute while the loop flag stays set. The loop also ends when the
                 // flag is cleared, and BindServicePersonnel sets it again before starting a new
@@ -368,23 +368,23 @@ namespace DalvaTo.XamarinForm.Views
                 {
                     try
                     {
-                    var uu = new ServantOrderSelectModel();
-                    uu.UserName = "";
-                    var aa = Xamarin.Forms.DependencyService.Get<ICustomerDemandService>().ServantOrderSelect(uu).FirstOrDefault();
-                    if (aa != null)
+                    var request = new ServantOrderSelectModel();
+                    request.UserName = "";
+                    var order = Xamarin.Forms.DependencyService.Get<ICustomerDemandService>().ServantOrderSelect(request).FirstOrDefault();
+                    if (order != null)
                     {
                         // Only orders where the signed-in user is the responding servant count
                         // here. This matches the check in BindServicePersonnel.
-                        if (aa.UserID == aa.ResponseCustomerUserID)
+                        if (order.UserID == order.ResponseCustomerUserID)
                         {
                             // A cancelled or finished order hides the panel again, shows the
                             // request button and stops polling. Any other status leaves the panel
                             // up until the next check.
-                            if (aa.OrderRecordStatus == OrderRecordStatu.已取消 || aa.OrderRecordStatus == OrderRecordStatu.服务结束)
+                            if (order.OrderRecordStatus == OrderRecordStatu.已取消 || order.OrderRecordStatus == OrderRecordStatu.服务结束)
                             {
                                 subYueBtn.IsVisible = true;
                                 OrderContainer.IsVisible = false;
-                                whi = false;
+                                keepPolling = false;
                                 orderTimerRunning = false;
                             }
                         }
