@@ -51,7 +51,6 @@ namespace DalvaTo.XamarinForm.Views
                 await App.mainPage.DisplayAlert(GlobalVariable.prompt, "请输入提现金额", "确认");
                 return;
             }
-            // Both the whitespace checks must run first, so that Convert never sees empty text.
             decimal price;
             if (!decimal.TryParse(Price.Text, out price))
             {
@@ -64,7 +63,7 @@ namespace DalvaTo.XamarinForm.Views
                 return;
             }
             WithdrawalRequstModel model = new WithdrawalRequstModel();
-            model.money = Convert.ToDecimal(Price.Text);
+            model.money = price;
 
             if (DependencyService.Get<IShowAccountMsgService>().Withdrawal(model).Success)
             {
