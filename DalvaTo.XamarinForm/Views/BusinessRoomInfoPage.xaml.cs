@@ -31,7 +31,6 @@ namespace DalvaTo.XamarinForm.Views
 			this.BindData();
 
 			pay.Clicked += Pay_Click;
-			this._paymentService.OnPayFinished += PaymentService_OnPayFinished;
 		}
 
 		private void BindData()

@@ -85,8 +85,6 @@ namespace DalvaTo.XamarinForm.Views
             this.Btn_ChangeState.GestureRecognizers.Add(tapGestureRecognizer_Change);
 
 
-            // Incoming messages are added to this page as they arrive.
-            ChatHelper.OnReceiveChatMessage += ChatHelper_OnGetReciveMessage;
             //头像显示处理
             var head = _chatService.ChatHeadImg(new ChatHeadRequsetModel() { ResponseId = chatFrendUserId });
             // When the service gives no avatar, bundled placeholder images are used for me and for
@@ -300,6 +298,7 @@ namespace DalvaTo.XamarinForm.Views
         protected override async void OnAppearing()
         {
             base.OnAppearing();
+            // Incoming messages are added to this page as they arrive, while it is shown.
             ChatHelper.OnReceiveChatMessage -= ChatHelper_OnGetReciveMessage;
             ChatHelper.OnReceiveChatMessage += ChatHelper_OnGetReciveMessage;
             // History is reloaded every time the page appears, and the other person's messages are
