@@ -98,8 +98,8 @@ namespace DalvaTo.XamarinForm.Views
         /// <param name="e"></param>
         private void Tap_Tapped(object sender, EventArgs e)
         {
-            // This requests the page after _pageIndex, which this handler does not change.
-            BindData(_pageIndex + 1);
+            // Each tap moves on to the next page of responders.
+            BindData(++_pageIndex);
         }
 
         /// <summary>

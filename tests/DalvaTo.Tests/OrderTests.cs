@@ -126,6 +126,24 @@ namespace DalvaTo.Tests
         }
 
         [Fact]
+        public void EachTapOnThePublishersResponderStripShowsTheNextFive()
+        {
+            var publisher = Users.NewUser();
+            var demand = Publish();
+            var names = Enumerable.Range(0, 6).Select(i =>
+            {
+                var singer = Users.NewUser();
+                Get<IDemandResponseService>().ResponseDatingDemand(new DemandResponseRequestModel { demandId = demand });
+                return app.Store.UserByToken(singer).Profile.NickName;
+            }).ToList();
+            Users.As(publisher);
+            app.Open(() => new DalvaTo.XamarinForm.Views.PersonnelScreening(demand), names[0]);
+            Assert.Contains(names[5], app.Do("tap HYP"));
+            Assert.DoesNotContain(names[5], app.Do("tap HYP"));
+            app.Do("back");
+        }
+
+        [Fact]
         public void AnOrderThePayStandInLeftUnpaidStaysUnpaid()
         {
             var (_, _, demand, chosen) = Deal();
