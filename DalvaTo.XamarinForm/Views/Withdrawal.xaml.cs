@@ -64,6 +64,7 @@ namespace DalvaTo.XamarinForm.Views
             }
             WithdrawalRequstModel model = new WithdrawalRequstModel();
             model.money = price;
+            model.AmountAccount = Pay.Text;
 
             if (DependencyService.Get<IShowAccountMsgService>().Withdrawal(model).Success)
             {

@@ -70,6 +70,16 @@ namespace DalvaTo.Tests
             Assert.Equal(100, account.ShowAccountBalance().Balance);
             Assert.True(account.Withdrawal(new WithdrawalRequstModel { money = 50, AmountAccount = "a@b.cn", RealName = "王" }).Success);
             Assert.Equal(50 - fee, account.ShowAccountBalance().Balance);
+
+            // the withdrawal page's request carries the account typed on it
+            var other = Users.NewUser();
+            app.Store.UserByToken(other).Balance = 100;
+            app.Open(() => new DalvaTo.XamarinForm.Views.Withdrawal(), "最大金额");
+            app.Do("type Pay c@d.cn");
+            app.Do("type Price 10");
+            Assert.Contains("提现成功", app.Do("tap Withdrawalbtn"));
+            app.Do("answer 确认");
+            Assert.Equal("c@d.cn", app.Store.UserByToken(other).AmountAccount);
         }
 
         [Fact]
