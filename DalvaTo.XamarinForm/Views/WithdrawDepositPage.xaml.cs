@@ -247,12 +247,22 @@ namespace DalvaTo.XamarinForm.Views
         //支付宝回调试
         private async void Service_OnPayFinished(object sender, AlipayResult e)
         {
-            // Unlike the button path, this callback only checks that Price parses; empty or
-            // malformed text ends in the error alert.
+            // Only the status "9000" is a granted authorization; the amount is then checked as
+            // the button path checks it, and empty or malformed text ends in the error alert.
+            if (e.ResultStatus != "9000")
+            {
+                await this.DisplayAlert(GlobalVariable.prompt, "提现失败，请检查输入", "确认");
+                return;
+            }
             decimal price;
             if (!decimal.TryParse(Price.Text, out price))
             {
                 await this.DisplayAlert(GlobalVariable.prompt, "请输入正确的提现金额", "确认");
+                return;
+            }
+            if (Convert.ToDecimal(price.ToString("0.00")) > Convert.ToDecimal(MaxPrice.ToString("0.00")))
+            {
+                await this.DisplayAlert(GlobalVariable.prompt, "提现金额不能大于当前余额", "确认");
                 return;
             }
             var model = new WithdrawalRequstModel
