@@ -34,6 +34,7 @@ namespace DalvaTo.XamarinForm.Views
             BusinessInfoListPage businessInfoList= new BusinessInfoListPage(Model.EnumDefine.Page.DemandPublishPage);
             businessInfoList.LoadData();
             page.Title = "地点";
+            page.Content = businessInfoList.Content;
             // The location tab is inserted at index 1, between the time page and the people page
             // declared in XAML.
             this.Children.Insert(1, page);
@@ -67,9 +68,9 @@ namespace DalvaTo.XamarinForm.Views
             Duration.Focused += this.DurationFocused;
             Duration.Unfocused += this.DurationUnfocused;
             // The default start time is two hours ahead so the initial value passes the "not
-            // earlier than now" check. YueDate stays at today, so after late evening the two-hour
-            // time lands earlier today.
+            // earlier than now" check; after late evening that is tomorrow's date.
             YueTime.Time = DateTime.Now.AddHours(2).TimeOfDay;
+            YueDate.Date = DateTime.Now.AddHours(2).Date;
             YueTime.Unfocused += this.OnPickerUnfocused;
             YueDate.Unfocused += this.OnPickerUnfocused;
 
@@ -281,18 +282,19 @@ namespace DalvaTo.XamarinForm.Views
 
         void GetEntTime()
         {
-            // Duration.Text is parsed again here, so GetEntTime throws if the field holds text
-            // that failed validation. For example, a start of 20:00 plus 3 hours shows the next
-            // day's date with "11:00", because "hh" is a 12-hour format.
-            model.duration = Convert.ToInt32(Duration.Text);
-            EndTime.Text = model.datingTime.AddHours(model.duration).ToString("yy年M月d日 hh:mm");
+            // Duration.Text is parsed again here; text that failed validation leaves the end time
+            // as it is. For example, a start of 20:00 plus 3 hours shows "23:00".
+            if (!int.TryParse(Duration.Text, out var duration)) return;
+            model.duration = duration;
+            EndTime.Text = model.datingTime.AddHours(model.duration).ToString("yy年M月d日 HH:mm");
         }
 
         #region
 
         void SubNum()
         {
-            int sum = Convert.ToInt32(Num.Text);
+            // An empty or non-numeric count is left for NumUnfocused to reset.
+            if (!int.TryParse(Num.Text, out var sum)) return;
             // The count never decrements below 1 through the minus image. Typed values are checked
             // separately in NumUnfocused.
             if (sum == 1)
@@ -304,8 +306,7 @@ namespace DalvaTo.XamarinForm.Views
 
         void AddNum()
         {
-            // A non-numeric Num makes this throw inside the tap command.
-            int sum = Convert.ToInt32(Num.Text);
+            if (!int.TryParse(Num.Text, out var sum)) return;
 
             Num.Text = (sum + 1) + "";
         }
