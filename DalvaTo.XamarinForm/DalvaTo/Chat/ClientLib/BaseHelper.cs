@@ -32,7 +32,7 @@ namespace DalvaTo.Chat.ClientLib
         /// <summary>
         /// 消息聊天 服务器URL
         /// </summary>
-        public static string _chatServerUrl = "http://203.0.113.10";
+        public static string _chatServerUrl = "https://203.0.113.10";
 
         /// <summary>
         /// 连接发生错误 方法
