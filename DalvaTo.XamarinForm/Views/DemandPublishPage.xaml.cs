@@ -69,8 +69,9 @@ namespace DalvaTo.XamarinForm.Views
             Duration.Unfocused += this.DurationUnfocused;
             // The default start time is two hours ahead so the initial value passes the "not
             // earlier than now" check; after late evening that is tomorrow's date.
-            YueTime.Time = DateTime.Now.AddHours(2).TimeOfDay;
-            YueDate.Date = DateTime.Now.AddHours(2).Date;
+            var start = DateTime.Now.AddHours(2);
+            YueTime.Time = start.TimeOfDay;
+            YueDate.Date = start.Date;
             YueTime.Unfocused += this.OnPickerUnfocused;
             YueDate.Unfocused += this.OnPickerUnfocused;
 
